@@ -4,7 +4,6 @@ using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 
-using s11Editor.EventEditor;
 
 namespace s11Editor.ResourceEditor
 {

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 
-using s11Editor.EventEditor;
 
 namespace s11Editor.ResourceEditor
 {
