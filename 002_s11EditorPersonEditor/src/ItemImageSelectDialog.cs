@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using s11Editor.ResourceEditor;
-using s11Resource.Common;
 
 namespace s11Editor.PersonEditor
 {

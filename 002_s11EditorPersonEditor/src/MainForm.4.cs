@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using s11Editor.Common;
-using s11Editor.Main;
 
 namespace s11Editor.PersonEditor
 {

@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using s11Common;
-using s11Resource;
-using s11NewFunction;
 using s11Editor.Common;
-using s11Editor.Common.Converter;
 
 namespace s11Editor.PersonEditor
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using SanguoLib;
 
 namespace s11Editor.PersonEditor
 {
