@@ -148,7 +148,7 @@ namespace s11Editor.FaceEditor
                 PixelFormat pf = s11Image.GetPixelFormat(bit);
                 Bitmap image = new Bitmap(width, height, pf);
 
-                BitmapData bd = image.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, pf);
+                BitmapData bd = image.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, pf);
                 // Writes the stored bytes straight into the new bitmap, so they must follow the
                 // same row layout they were read with.
                 Marshal.Copy(data, 0, bd.Scan0, data.Length);

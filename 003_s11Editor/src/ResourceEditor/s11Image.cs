@@ -398,7 +398,7 @@ namespace s11Editor.ResourceEditor
 				}
 
 				byte[] imagedata = new byte[_size.Width*_size.Height*_colorBit/8];
-				System.Drawing.Imaging.BitmapData map = _image.LockBits(new System.Drawing.Rectangle(0,0,_size.Width,_size.Height),System.Drawing.Imaging.ImageLockMode.WriteOnly,_image.PixelFormat);
+				System.Drawing.Imaging.BitmapData map = _image.LockBits(new System.Drawing.Rectangle(0,0,_size.Width,_size.Height),System.Drawing.Imaging.ImageLockMode.ReadOnly,_image.PixelFormat);
 
 				System.Runtime.InteropServices.Marshal.Copy(map.Scan0,imagedata,0,imagedata.Length);
 				_image.UnlockBits(map);

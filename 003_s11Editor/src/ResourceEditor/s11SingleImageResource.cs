@@ -282,7 +282,7 @@ namespace s11Editor.ResourceEditor
 				int color=System.Drawing.Image.GetPixelFormatSize(_image.PixelFormat);
 
 				byte[] imagedata = new byte[_image.Width*_image.Height*color/8];
-				System.Drawing.Imaging.BitmapData map = _image.LockBits(new System.Drawing.Rectangle(0,0,_image.Width,_image.Height),System.Drawing.Imaging.ImageLockMode.WriteOnly,_image.PixelFormat);
+				System.Drawing.Imaging.BitmapData map = _image.LockBits(new System.Drawing.Rectangle(0,0,_image.Width,_image.Height),System.Drawing.Imaging.ImageLockMode.ReadOnly,_image.PixelFormat);
 
 				System.Runtime.InteropServices.Marshal.Copy(map.Scan0,imagedata,0,imagedata.Length);
 				_image.UnlockBits(map);
