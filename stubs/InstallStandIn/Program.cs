@@ -15,9 +15,9 @@ using s11Editor.ResourceEditor;
 
 namespace s11Editor.InstallStandIn
 {
-    class Program
+    public class Program
     {
-        static void Main()
+        public static void Main()
         {
             string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             string install = Path.Combine(home, "Game");
