@@ -99,7 +99,7 @@ namespace s11Editor.PersonEditor
 			// take 0xffff, most other columns take 0, 0xff or 4, and several 3D part columns take
 			// 74.
 			sexDataGridViewComboBoxColumn.Tag = 0;
-			deathOfYearDataGridViewTextBoxColumn.Tag = 0;
+			causeOfDeathDataGridViewComboBoxColumn.Tag = 0;
 			originDataGridViewComboBoxColumn.Tag = (int)0xff;
 			familyDataGridViewComboBoxColumn.Tag = (int)0xffff;
 			fatherDataGridViewComboBoxColumn.Tag = (int)0xffff;

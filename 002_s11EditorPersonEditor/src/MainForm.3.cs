@@ -507,9 +507,9 @@ namespace s11Editor.PersonEditor
         {
             if (!_stop && this.listViewPerson.SelectedItems.Count > 0)
             {
-                // Same 24-byte rule and caret-to-end behaviour as the kana box, applied to the
-                // nickname kana.
-                string s = this.GetByteText(this.textBoxNKana.Text, 24);
+                // Cut to the 12 bytes the record keeps, with the caret-to-end behaviour of the kana
+                // box.
+                string s = this.GetByteText(this.textBoxNKana.Text, 12);
                 for (int i = 0; i < this.listViewPerson.SelectedItems.Count; i++)
                 {
                     s11Person person = (s11Person)this.listViewPerson.SelectedItems[i].Tag;

@@ -568,6 +568,7 @@ namespace s11Editor.PersonEditor
             }
             // Itemの入れ換え
             _file.ItemFile.ReplacePersonID(relationalArray);
+            AddChangeMark();
 
             InitializePersonList();
             UpdatePersonCombo();

@@ -550,6 +550,8 @@ namespace s11Editor.PersonEditor
             // statusStrip
             // 
             resources.ApplyResources(this.statusStrip, "statusStrip");
+            this.statusStrip.Items.AddRange(new ToolStripItem[] {
+            this.toolStripStatusLabelFileName});
             this.statusStrip.Name = "statusStrip";
             // 
             // toolStripStatusLabelFileName
@@ -2546,7 +2548,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboSexBindingSource
             // 
-            this.dataGridComboSexBindingSource.DataSource = typeof(DataGridComboSex);
+            this.dataGridComboSexBindingSource.DataSource = new DataGridComboSex();
             this.dataGridComboSexBindingSource.Position = 0;
             // 
             // birthOfYearDataGridViewTextBoxColumn
@@ -2583,7 +2585,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboDeathCauseBindingSource
             // 
-            this.dataGridComboDeathCauseBindingSource.DataSource = typeof(DataGridComboDeathCause);
+            this.dataGridComboDeathCauseBindingSource.DataSource = new DataGridComboDeathCause();
             this.dataGridComboDeathCauseBindingSource.Position = 0;
             // 
             // originDataGridViewComboBoxColumn
@@ -2874,7 +2876,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboAdequateBindingSource
             // 
-            this.dataGridComboAdequateBindingSource.DataSource = typeof(DataGridComboAdequate);
+            this.dataGridComboAdequateBindingSource.DataSource = new DataGridComboAdequate();
             this.dataGridComboAdequateBindingSource.Position = 0;
             // 
             // jiDataGridViewComboBoxColumn
@@ -2993,7 +2995,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboGrowBindingSource
             // 
-            this.dataGridComboGrowBindingSource.DataSource = typeof(DataGridComboGrow);
+            this.dataGridComboGrowBindingSource.DataSource = new DataGridComboGrow();
             this.dataGridComboGrowBindingSource.Position = 0;
             // 
             // powerGrowDataGridViewComboBoxColumn
@@ -3085,7 +3087,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboWordWarBindingSource
             // 
-            this.dataGridComboWordWarBindingSource.DataSource = typeof(DataGridComboWordWar);
+            this.dataGridComboWordWarBindingSource.DataSource = new DataGridComboWordWar();
             this.dataGridComboWordWarBindingSource.Position = 0;
             // 
             // frenzyDataGridViewCheckBoxColumn
@@ -3133,7 +3135,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboBondsBindingSource
             // 
-            this.dataGridComboBondsBindingSource.DataSource = typeof(DataGridComboBonds);
+            this.dataGridComboBondsBindingSource.DataSource = new DataGridComboBonds();
             this.dataGridComboBondsBindingSource.Position = 0;
             // 
             // ambitionDataGridViewComboBoxColumn
@@ -3151,7 +3153,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboAmbitionBindingSource
             // 
-            this.dataGridComboAmbitionBindingSource.DataSource = typeof(DataGridComboAmbition);
+            this.dataGridComboAmbitionBindingSource.DataSource = new DataGridComboAmbition();
             this.dataGridComboAmbitionBindingSource.Position = 0;
             // 
             // characterDataGridViewComboBoxColumn
@@ -3169,7 +3171,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboCharacterBindingSource
             // 
-            this.dataGridComboCharacterBindingSource.DataSource = typeof(DataGridComboCharacter);
+            this.dataGridComboCharacterBindingSource.DataSource = new DataGridComboCharacter();
             this.dataGridComboCharacterBindingSource.Position = 0;
             // 
             // toneDataGridViewComboBoxColumn
@@ -3188,7 +3190,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboToneBindingSource
             // 
-            this.dataGridComboToneBindingSource.DataSource = typeof(DataGridComboTone);
+            this.dataGridComboToneBindingSource.DataSource = new DataGridComboTone();
             this.dataGridComboToneBindingSource.Position = 0;
             // 
             // voiceDataGridViewComboBoxColumn
@@ -3206,7 +3208,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboVoiceBindingSource
             // 
-            this.dataGridComboVoiceBindingSource.DataSource = typeof(DataGridComboVoice);
+            this.dataGridComboVoiceBindingSource.DataSource = new DataGridComboVoice();
             this.dataGridComboVoiceBindingSource.Position = 0;
             // 
             // warDataGridViewComboBoxColumn
@@ -3224,7 +3226,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboWarBindingSource
             // 
-            this.dataGridComboWarBindingSource.DataSource = typeof(DataGridComboWar);
+            this.dataGridComboWarBindingSource.DataSource = new DataGridComboWar();
             this.dataGridComboWarBindingSource.Position = 0;
             // 
             // localDataGridViewComboBoxColumn
@@ -3242,7 +3244,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboLocalBindingSource
             // 
-            this.dataGridComboLocalBindingSource.DataSource = typeof(DataGridComboLocal);
+            this.dataGridComboLocalBindingSource.DataSource = new DataGridComboLocal();
             this.dataGridComboLocalBindingSource.Position = 0;
             // 
             // employDataGridViewComboBoxColumn
@@ -3260,7 +3262,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboEmployBindingSource
             // 
-            this.dataGridComboEmployBindingSource.DataSource = typeof(DataGridComboEmploy);
+            this.dataGridComboEmployBindingSource.DataSource = new DataGridComboEmploy();
             this.dataGridComboEmployBindingSource.Position = 0;
             // 
             // kanDataGridViewComboBoxColumn
@@ -3278,7 +3280,7 @@ namespace s11Editor.PersonEditor
             // 
             // dataGridComboKanBindingSource
             // 
-            this.dataGridComboKanBindingSource.DataSource = typeof(DataGridComboKan);
+            this.dataGridComboKanBindingSource.DataSource = new DataGridComboKan();
             this.dataGridComboKanBindingSource.Position = 0;
             // 
             // motion3DDataGridViewComboBoxColumn

@@ -93,7 +93,6 @@ namespace s11Editor.PersonEditor
 								}
 								_city = new ComboBoxItem[list.Count];
 								list.CopyTo(_city);
-								dataGridComboStateBindingSource.DataSource = dgComboBase;
 							}
 							else if (readline.ToUpper() == "[SKILL]")
 							{

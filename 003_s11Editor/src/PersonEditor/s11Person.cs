@@ -2183,7 +2183,7 @@ namespace s11Editor.PersonEditor
         private byte wskill;
         /// <summary>
         /// The wskill bits are toggled by XOR only when the value differs, so the other bits are
-        /// kept. These setters do not mark the record changed.
+        /// kept, and the record is marked changed.
         /// </summary>
         public bool Frenzy
         {
@@ -2193,6 +2193,7 @@ namespace s11Editor.PersonEditor
                 if (Frenzy != value)
                 {
                     wskill = (byte)(wskill ^ 0x0080);
+                    changed = true;
                 }
             }
         }
@@ -2205,6 +2206,7 @@ namespace s11Editor.PersonEditor
                 if (Calm != value)
                 {
                     wskill = (byte)(wskill ^ 0x0040);
+                    changed = true;
                 }
             }
         }
@@ -2217,6 +2219,7 @@ namespace s11Editor.PersonEditor
                 if (Ignore != value)
                 {
                     wskill = (byte)(wskill ^ 0x0020);
+                    changed = true;
                 }
             }
         }
@@ -2229,6 +2232,7 @@ namespace s11Editor.PersonEditor
                 if (Casuistry != value)
                 {
                     wskill = (byte)(wskill ^ 0x0010);
+                    changed = true;
                 }
             }
         }
@@ -2241,6 +2245,7 @@ namespace s11Editor.PersonEditor
                 if (Shout != value)
                 {
                     wskill = (byte)(wskill ^ 0x0008);
+                    changed = true;
                 }
             }
         }
