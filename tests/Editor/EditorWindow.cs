@@ -55,6 +55,87 @@ namespace s11Editor.Tests.Editor
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Answers the next dialog the editor opens (a modal one blocks the call that opens it): once a window other
+        /// than the editor shows, <paramref name="answer"/> acts on it as the user would.
+        /// </summary>
+        public void AnswerDialog(Action<Form> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open != Form && open.Visible)
+                    {
+                        timer.Stop();
+                        answer(open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Clicks the button of a message box or dialog that gives the result (by its text: Mono's message
+        /// box gives its No button the result Cancel).</summary>
+        public static void ClickButton(Form dialog, DialogResult result)
+        {
+            foreach (Control c in All(dialog))
+            {
+                Button button = c as Button;
+                if (button != null && button.Text.Replace("&", "") == result.ToString())
+                {
+                    button.PerformClick();
+                    return;
+                }
+            }
+            throw new InvalidOperationException("no " + result + " button in " + dialog.Text);
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control inner in All(c))
+                {
+                    yield return inner;
+                }
+            }
+        }
+
+        /// <summary>Types a path into the editor's open or save file dialog and confirms it.</summary>
+        public void AnswerFileDialog(string dialogField, string path)
+        {
+            FileDialog dialog = Get<FileDialog>(dialogField);
+            AnswerDialog(delegate
+            {
+                ((ComboBox)Private(dialog, "fileNameComboBox")).Text = path;
+                ((Button)Private(dialog, "openSaveButton")).PerformClick();
+            });
+        }
+
+        /// <summary>A private field of a dialog (Mono's file dialog keeps its controls there).</summary>
+        public static object Private(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                {
+                    return field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public string FilePath
+        {
+            get { return Get<s11PersonFile>("_file").FilePath; }
+        }
+
         /// <summary>Selects the tree node whose tag is the given folder (-1 Person root, -2 Item root).</summary>
         public void SelectFolder(int tag)
         {
@@ -94,9 +175,12 @@ namespace s11Editor.Tests.Editor
 
         public void Dispose()
         {
-            Get<s11PersonFile>("_file").Changed = false;
-            Form.Close();
-            Form.Dispose();
+            if (!Form.IsDisposed)
+            {
+                Get<s11PersonFile>("_file").Changed = false;
+                Form.Close();
+                Form.Dispose();
+            }
         }
     }
 }
