@@ -161,6 +161,22 @@ namespace s11Editor.Tests.Editor
             return null;
         }
 
+        /// <summary>Chooses the entry of a combo box whose ComboBoxItem ID is <paramref name="id"/>.</summary>
+        public void ChooseId(string combo, int id)
+        {
+            ComboBox box = Get<ComboBox>(combo);
+            for (int i = 0; i < box.Items.Count; i++)
+            {
+                if (((s11Editor.Common.ComboBoxItem)box.Items[i]).ID == id)
+                {
+                    box.SelectedIndex = i;
+                    Application.DoEvents();
+                    return;
+                }
+            }
+            throw new ArgumentException(combo + " has no ID " + id);
+        }
+
         /// <summary>Selects the rows of a list view by index, as a click or shift-click does.</summary>
         public void SelectRows(string listView, params int[] rows)
         {
