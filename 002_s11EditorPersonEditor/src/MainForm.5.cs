@@ -580,12 +580,13 @@ namespace s11Editor.PersonEditor
         {
             // Copying one edited cell to the other selected cells in the same column sets their
             // values, which raises this event again for each of them. Cells already holding the
-            // value are skipped by the grid, which keeps the repetition from running on without
-            // end.
+            // value are skipped (Mono's grid raises the event even for an unchanged value), which
+            // keeps the repetition from running on without end.
             for (int i = 0; i < dataGridView.SelectedCells.Count; i++)
             {
                 if (dataGridView.SelectedCells[i].ColumnIndex == e.ColumnIndex
-                 && dataGridView.SelectedCells[i].RowIndex != e.RowIndex)
+                 && dataGridView.SelectedCells[i].RowIndex != e.RowIndex
+                 && !Equals(dataGridView.SelectedCells[i].Value, dataGridView[e.ColumnIndex, e.RowIndex].Value))
                 {
                     dataGridView.SelectedCells[i].Value = dataGridView[e.ColumnIndex, e.RowIndex].Value;
                 }

@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using s11Editor.PersonEditor;
+using Xunit;
+
+namespace s11Editor.Tests.Editor
+{
+    [Collection("Editor")]
+    public class ListTests
+    {
+        private static DataGridView ShowList(EditorWindow editor)
+        {
+            editor.SelectFolder(-1);
+            TabControl tabs = editor.Get<TabControl>("tabControl");
+            tabs.SelectedTab = editor.Get<TabPage>("tabPageList");
+            Application.DoEvents();
+            return editor.Get<DataGridView>("dataGridView");
+        }
+
+        [Fact]
+        public void TheGridListsEveryPersonAndItsCellsEditTheRecords()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                DataGridView grid = ShowList(editor);
+                s11Person[] persons = editor.Get<s11PersonFile>("_file").PersonList;
+                Assert.Equal(persons.Length, grid.Rows.Count);
+                Assert.Equal("川口", grid[0, 2].Value);
+                // The fixed-code combo columns list their names; the origin column lists the states, not the cities.
+                Assert.Equal(2, ((BindingSource)editor.Get<DataGridViewComboBoxColumn>("sexDataGridViewComboBoxColumn").DataSource).Count);
+                Assert.Equal(6, ((BindingSource)editor.Get<DataGridViewComboBoxColumn>("originDataGridViewComboBoxColumn").DataSource).Count);
+
+                int generation = editor.Get<DataGridViewColumn>("generationDataGridViewTextBoxColumn").Index;
+                grid.CurrentCell = grid[generation, 0];
+                grid[generation, 1].Selected = true;
+                grid[generation, 2].Selected = true;
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "4";
+                grid.EndEdit();
+                Application.DoEvents();
+                Assert.Equal(new int[] { 4, 4, 4, 0 }, persons.Take(4).Select(p => (int)p.Generation).ToArray());
+                Assert.EndsWith(" *", editor.Form.Text);
+
+                // DataError puts a combo cell back to its column's default, the int in its Tag.
+                foreach (DataGridViewColumn column in grid.Columns)
+                {
+                    Assert.True(!(column is DataGridViewComboBoxColumn) || column.Tag is int, column.Name);
+                }
+            }
+        }
+
+        [Fact]
+        public void SortingByAColumnRenumbersEveryReference()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                DataGridView grid = ShowList(editor);
+                s11PersonFile file = editor.Get<s11PersonFile>("_file");
+                Func<int, string> name = id => file.PersonList[id - 850].Name;
+                string[] before = { name(file.PersonList[1].Father), name(file.PersonList[0].Mate), name(file.PersonList[3].Hate1), name(file.ItemFile[2].Person) };
+                s11Person jiro = file.PersonList[1], ichiro = file.PersonList[0], saburo = file.PersonList[3];
+                s11Item item = file.ItemFile[2];
+
+                int power = editor.Get<DataGridViewColumn>("powerDataGridViewTextBoxColumn").Index;
+                editor.Call("dataGridView_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(power, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+
+                Assert.Equal(new[] { "川口花子", "林四郎", "山田二郎", "山田一郎", "森三郎" }, file.PersonList.Take(5).Select(p => p.Name).ToArray());
+                Assert.Equal(before, new[] { name(jiro.Father), name(ichiro.Mate), name(saburo.Hate1), name(item.Person) });
+                Assert.EndsWith(" *", editor.Form.Text);
+            }
+        }
+    }
+}
