@@ -139,33 +139,39 @@ namespace s11Editor.PersonEditor{
         public void EUDCClick(string eudc){
             this.Activate();
             if(textBoxFirstName.Focused){
-                this.textBoxFirstName.Text = this.textBoxFirstName.Text.Substring(0,this.textBoxFirstName.SelectionStart) + eudc + this.textBoxFirstName.Text.Substring(this.textBoxFirstName.SelectionStart);
-                this.textBoxFirstName.SelectionStart++;
+                int point = this.textBoxFirstName.SelectionStart;
+                this.textBoxFirstName.Text = this.textBoxFirstName.Text.Substring(0,point) + eudc + this.textBoxFirstName.Text.Substring(point);
+                this.textBoxFirstName.SelectionStart = point + eudc.Length;
                 return;
             }
             if(textBoxLastName.Focused){
-                this.textBoxLastName.Text = this.textBoxLastName.Text.Substring(0,this.textBoxLastName.SelectionStart) + eudc + this.textBoxLastName.Text.Substring(this.textBoxLastName.SelectionStart);
-                this.textBoxLastName.SelectionStart++;
+                int point = this.textBoxLastName.SelectionStart;
+                this.textBoxLastName.Text = this.textBoxLastName.Text.Substring(0,point) + eudc + this.textBoxLastName.Text.Substring(point);
+                this.textBoxLastName.SelectionStart = point + eudc.Length;
                 return;
             }
             if(textBoxNickName.Focused){
-                this.textBoxNickName.Text = this.textBoxNickName.Text.Substring(0,this.textBoxNickName.SelectionStart) + eudc + this.textBoxNickName.Text.Substring(this.textBoxNickName.SelectionStart);
-                this.textBoxNickName.SelectionStart++;
+                int point = this.textBoxNickName.SelectionStart;
+                this.textBoxNickName.Text = this.textBoxNickName.Text.Substring(0,point) + eudc + this.textBoxNickName.Text.Substring(point);
+                this.textBoxNickName.SelectionStart = point + eudc.Length;
                 return;
             }
             if(textBoxHistory.Focused){
-                this.textBoxHistory.Text = this.textBoxHistory.Text.Substring(0,this.textBoxHistory.SelectionStart) + eudc + this.textBoxHistory.Text.Substring(this.textBoxHistory.SelectionStart);
-                this.textBoxHistory.SelectionStart++;
+                int point = this.textBoxHistory.SelectionStart;
+                this.textBoxHistory.Text = this.textBoxHistory.Text.Substring(0,point) + eudc + this.textBoxHistory.Text.Substring(point);
+                this.textBoxHistory.SelectionStart = point + eudc.Length;
                 return;
             }
             if(textBoxItemName.Focused){
-                this.textBoxItemName.Text = this.textBoxItemName.Text.Substring(0,this.textBoxItemName.SelectionStart) + eudc + this.textBoxItemName.Text.Substring(this.textBoxItemName.SelectionStart);
-                this.textBoxItemName.SelectionStart++;
+                int point = this.textBoxItemName.SelectionStart;
+                this.textBoxItemName.Text = this.textBoxItemName.Text.Substring(0,point) + eudc + this.textBoxItemName.Text.Substring(point);
+                this.textBoxItemName.SelectionStart = point + eudc.Length;
                 return;
             }
             if(textBoxItemDescription.Focused){
-                this.textBoxItemDescription.Text = this.textBoxItemDescription.Text.Substring(0,this.textBoxItemDescription.SelectionStart) + eudc + this.textBoxItemDescription.Text.Substring(this.textBoxItemDescription.SelectionStart);
-                this.textBoxItemDescription.SelectionStart++;
+                int point = this.textBoxItemDescription.SelectionStart;
+                this.textBoxItemDescription.Text = this.textBoxItemDescription.Text.Substring(0,point) + eudc + this.textBoxItemDescription.Text.Substring(point);
+                this.textBoxItemDescription.SelectionStart = point + eudc.Length;
                 return;
             }
         }

@@ -1,0 +1,76 @@
+using System.Drawing;
+using System.Windows.Forms;
+using s11Editor.PersonEditor;
+using Xunit;
+
+namespace s11Editor.Tests.Editor
+{
+    [Collection("Editor")]
+    public class ContextMenuAndTreeTests
+    {
+        // Copy and paste go through the clipboard, which under Mono holds text and images only: they are not tested here.
+        [Fact]
+        public void ClearAsksThenClearsTheSelectedPersons()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                s11Person[] persons = editor.Get<s11PersonFile>("_file").PersonList;
+                editor.SelectFolder(-1);
+                editor.SelectRows("listViewPerson", 3, 4);
+                editor.AnswerDialog(d => EditorWindow.ClickButton(d, DialogResult.No));
+                editor.Click("clearDToolStripMenuItem");
+                Assert.True(persons[3].Valid);
+                editor.AnswerDialog(d => EditorWindow.ClickButton(d, DialogResult.Yes));
+                editor.Click("clearDToolStripMenuItem");
+                Assert.False(persons[3].Valid || persons[4].Valid);
+                Assert.Equal(3, editor.Get<s11PersonFile>("_file").GetPersonComboNames().Length);
+                Assert.EndsWith(" *", editor.Form.Text);
+            }
+        }
+
+        private static void Drop(EditorWindow editor, object records, TreeNode folder)
+        {
+            TreeView tree = editor.Get<TreeView>("treeViewGroup");
+            Rectangle bounds = folder.Bounds;
+            Point screen = tree.PointToScreen(new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2));
+            editor.Call("treeViewGroup_DragDrop", tree, new DragEventArgs(new DataObject(records), 0, screen.X, screen.Y, DragDropEffects.All, DragDropEffects.Move));
+        }
+
+        [Fact]
+        public void FoldersAreAddedRenamedFilledShownAndDeleted()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                s11PersonFile file = editor.Get<s11PersonFile>("_file");
+                TreeView tree = editor.Get<TreeView>("treeViewGroup");
+                foreach (int root in new int[] { -1, -2 })
+                {
+                    editor.SelectFolder(root);
+                    editor.Click("addAToolStripMenuItem");
+                    TreeNode folder = tree.Nodes[-1 - root].Nodes[0];
+                    folder.Parent.Expand();
+                    editor.Call("treeViewGroup_AfterLabelEdit", tree, new NodeLabelEditEventArgs(folder, "Chosen"));
+                }
+                Assert.Equal("Chosen", file.PersonDirectory[1]);
+                Assert.Equal("Chosen", file.ItemDirectory[1]);
+
+                Drop(editor, new s11Person[] { file.PersonList[1], file.PersonList[3] }, tree.Nodes[0].Nodes[0]);
+                Drop(editor, new s11Item[] { file.ItemFile[2] }, tree.Nodes[1].Nodes[0]);
+                editor.SelectFolder(1);
+                Assert.Equal(2, editor.Get<ListView>("listViewPerson").Items.Count);
+                Assert.Equal("山田二郎", editor.Get<ListView>("listViewPerson").Items[0].Text);
+                tree.SelectedNode = tree.Nodes[1].Nodes[0];
+                Application.DoEvents();
+                Assert.Equal(1, editor.Get<ListView>("listViewItem").Items.Count);
+                editor.SelectFolder(-1);
+                Assert.Equal(8, editor.Get<ListView>("listViewPerson").Items.Count);
+
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                editor.Click("deleteDToolStripMenuItem");
+                Assert.Empty(tree.Nodes[0].Nodes);
+                Assert.Equal(0, file.PersonList[3].Directory);
+                Assert.EndsWith(" *", editor.Form.Text);
+            }
+        }
+    }
+}
