@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using s11Editor.PersonEditor;
 
@@ -50,6 +52,17 @@ namespace s11Editor.Tests
                 }
             }
             return path;
+        }
+
+        /// <summary>A 24-bit image of one colour.</summary>
+        public static Bitmap Filled(int width, int height, Color color)
+        {
+            Bitmap image = new Bitmap(width, height, PixelFormat.Format24bppRgb);
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                g.Clear(color);
+            }
+            return image;
         }
 
         public void Dispose()
