@@ -107,7 +107,7 @@ namespace s11Editor.ResourceEditor
                 else if (0 <= index && index < ImageCount)
                 {
                     int a;
-                    int q = Math.DivRem(index, _imageList.Length, out a);
+                    int q = Math.DivRem(index, _imageList[0].Length, out a);
                     return _imageList[q][a];
                 }
                 else

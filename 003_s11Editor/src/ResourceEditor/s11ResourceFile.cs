@@ -99,9 +99,9 @@ namespace s11Editor.ResourceEditor
                         // リソース数
                         fs.Read(data, 0, 4);
                         int total = BitConverter.ToInt32(data, 0);
-                        if (total < _count)
+                        if (total - _startID < _count)
                         {
-                            _count = total;
+                            _count = total - _startID;
                         }
                         // Skips the 8 bytes after the count plus start table entries. For example,
                         // start = 10 gives 8 * 11 = 88 bytes past the count.
