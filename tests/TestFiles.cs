@@ -32,25 +32,12 @@ namespace s11Editor.Tests
         }
 
         /// <summary>
-        /// A person file as ../shared/NOTES.md lays it out, written by the records' own Save.
+        /// A person file as ../shared/NOTES.md lays it out, written as the stand-in writes MakeData.s11.
         /// </summary>
         public string PersonFile(string name, s11Person[] persons, s11Item[] items)
         {
             string path = PathOf(name);
-            using (FileStream fs = new FileStream(path, FileMode.Create))
-            {
-                fs.Write(BitConverter.GetBytes(persons.Length), 0, 4);
-                fs.Write(BitConverter.GetBytes(items.Length), 0, 4);
-                fs.SetLength(8 + persons.Length * 757 + items.Length * 322);
-                foreach (s11Person p in persons)
-                {
-                    p.Save(fs, true);
-                }
-                foreach (s11Item i in items)
-                {
-                    i.Save(fs);
-                }
-            }
+            s11Editor.InstallStandIn.Program.PersonFile(path, persons, items);
             return path;
         }
 

@@ -142,6 +142,14 @@ namespace s11Editor.InstallStandIn
                     items[i].Description = "説明" + (i + 1);
                 }
             }
+            PersonFile(path, persons, items);
+        }
+
+        /// <summary>
+        /// Writes persons and items in the layout of s11PersonFile, with the records' own Save.
+        /// </summary>
+        public static void PersonFile(string path, s11Person[] persons, s11Item[] items)
+        {
             using (FileStream fs = new FileStream(path, FileMode.Create))
             {
                 fs.Write(BitConverter.GetBytes(persons.Length), 0, 4);

@@ -61,7 +61,7 @@ namespace s11Editor.Tests.Editor
                 Assert.Equal("山田二郎", editor.Get<ListView>("listViewPerson").Items[0].Text);
                 tree.SelectedNode = tree.Nodes[1].Nodes[0];
                 Application.DoEvents();
-                Assert.Equal(1, editor.Get<ListView>("listViewItem").Items.Count);
+                Assert.Single(editor.Get<ListView>("listViewItem").Items);
                 editor.SelectFolder(-1);
                 Assert.Equal(8, editor.Get<ListView>("listViewPerson").Items.Count);
 
