@@ -260,6 +260,7 @@ namespace s11Editor.PersonEditor
             this.ClientSize = new System.Drawing.Size(729, 435);
             this.Controls.Add(this.tableLayoutPanel2);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.Name = "FaceSelectDialog";
             this.ShowInTaskbar = false;
