@@ -773,8 +773,9 @@ namespace s11Editor.PersonEditor
 		{
 			ICopyToolStripMenuItem.Enabled = (listViewItem.SelectedItems.Count > 0);
 			IDataObject o = Clipboard.GetDataObject();
-			// The Paste menu item is enabled only when the clipboard holds an s11Item array.
-			IPasteToolStripMenuItem.Enabled = o.GetDataPresent(typeof(s11Item[]));
+			// The Paste menu item is enabled only when the clipboard holds an s11Item array (an empty
+			// clipboard gives null under Mono).
+			IPasteToolStripMenuItem.Enabled = o != null && o.GetDataPresent(typeof(s11Item[]));
 		}
 	}
 }

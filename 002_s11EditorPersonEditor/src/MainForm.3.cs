@@ -23,7 +23,7 @@ namespace s11Editor.PersonEditor
                 }
                 // Puts the selected items on the clipboard as a single s11Item array. The paste
                 // handler looks for exactly that array type.
-                Clipboard.SetDataObject(data);
+                Clipboard.SetDataObject(new DataObject(data));
             }
         }
 

@@ -622,7 +622,7 @@ namespace s11Editor.PersonEditor
                 {
                     clipboard[i] = (s11Person)listViewPerson.SelectedItems[i].Tag;
                 }
-                Clipboard.SetDataObject(clipboard);
+                Clipboard.SetDataObject(new DataObject(clipboard));
             }
         }
 
@@ -665,7 +665,8 @@ namespace s11Editor.PersonEditor
             copyCToolStripMenuItem.Enabled = (listViewPerson.SelectedItems.Count > 0);
             IDataObject dataObject = Clipboard.GetDataObject();
             // Paste is enabled from clipboard content alone; the count check happens on click.
-            pasteVToolStripMenuItem.Enabled = dataObject.GetDataPresent(typeof(s11Person[]));
+            // An empty clipboard gives null under Mono.
+            pasteVToolStripMenuItem.Enabled = dataObject != null && dataObject.GetDataPresent(typeof(s11Person[]));
         }
 
         // Deleteメニュークリック

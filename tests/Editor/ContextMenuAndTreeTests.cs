@@ -8,7 +8,38 @@ namespace s11Editor.Tests.Editor
     [Collection("Editor")]
     public class ContextMenuAndTreeTests
     {
-        // Copy and paste go through the clipboard, which under Mono holds text and images only: they are not tested here.
+        [Fact]
+        public void TheListMenusOpenOnAnEmptyClipboardAndCopyAndPasteRecords()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                s11PersonFile file = editor.Get<s11PersonFile>("_file");
+                Clipboard.Clear();
+                editor.SelectFolder(-1);
+                editor.SelectRows("listViewPerson", 0, 1);
+                editor.OpenMenu("listViewPerson");
+                Assert.False(editor.Get<ToolStripMenuItem>("pasteVToolStripMenuItem").Enabled);
+                editor.Click("copyCToolStripMenuItem");
+                editor.SelectRows("listViewPerson", 3, 4);
+                editor.OpenMenu("listViewPerson");
+                editor.Click("pasteVToolStripMenuItem");
+                Assert.Equal(new[] { "山田一郎", "山田二郎" }, new[] { file.PersonList[3].Name, file.PersonList[4].Name });
+                Assert.Equal(file.PersonList[0].History, file.PersonList[3].History);
+                Assert.EndsWith(" *", editor.Form.Text);
+
+                editor.SelectFolder(-2);
+                editor.SelectRows("listViewItem", 0);
+                editor.OpenMenu("listViewItem");
+                Assert.False(editor.Get<ToolStripMenuItem>("IPasteToolStripMenuItem").Enabled, "persons are no items");
+                editor.Click("ICopyToolStripMenuItem");
+                editor.SelectRows("listViewItem", 2);
+                editor.OpenMenu("listViewItem");
+                editor.Click("IPasteToolStripMenuItem");
+                ListView items = editor.Get<ListView>("listViewItem");
+                Assert.Equal(((s11Item)items.Items[0].Tag).Name, ((s11Item)items.Items[2].Tag).Name);
+            }
+        }
+
         [Fact]
         public void ClearAsksThenClearsTheSelectedPersons()
         {

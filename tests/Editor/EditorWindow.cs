@@ -55,6 +55,14 @@ namespace s11Editor.Tests.Editor
             Application.DoEvents();
         }
 
+        /// <summary>Opens a control's context menu as a right-click does (its Opening handler runs).</summary>
+        public void OpenMenu(string control)
+        {
+            Control c = Get<Control>(control);
+            c.ContextMenuStrip.Show(c, new System.Drawing.Point(10, 10));
+            Application.DoEvents();
+        }
+
         /// <summary>
         /// Answers the next dialog the editor opens (a modal one blocks the call that opens it): once a window other
         /// than the editor shows, <paramref name="answer"/> acts on it as the user would.
