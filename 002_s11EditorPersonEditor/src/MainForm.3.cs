@@ -466,9 +466,10 @@ namespace s11Editor.PersonEditor
         /// <summary>
         /// Cuts a string to at most byteCount bytes in code page 932 (Shift_JIS). The cut counts
         /// bytes, not characters, so a two-byte character can be split: "あいう" is 6 bytes, and a
-        /// limit of 5 keeps the first two characters plus the lead byte of the third. Whatever
-        /// GetString makes of that stray byte is returned. Strings already within the limit are
-        /// returned unchanged.
+        /// limit of 5 keeps the first two characters plus the lead byte of the third. What
+        /// GetString makes of that stray byte can be longer than the byte (under Mono "・" and
+        /// U+0000), so characters are dropped from the end until the text fits. Strings already
+        /// within the limit are returned unchanged.
         /// </summary>
         private string GetByteText(string str, int byteCount)
         {
@@ -477,7 +478,12 @@ namespace s11Editor.PersonEditor
             if (data.Length > byteCount)
             {
                 Array.Resize(ref data, byteCount);
-                return Encoding.GetEncoding(932).GetString(data);
+                string s = Encoding.GetEncoding(932).GetString(data);
+                while (Encoding.GetEncoding(932).GetByteCount(s) > byteCount)
+                {
+                    s = s.Substring(0, s.Length - 1);
+                }
+                return s;
             }
             return str;
         }

@@ -63,5 +63,20 @@ namespace s11Editor.Tests.Editor
                 Assert.Equal("佐藤家の次男。", p.History);
             }
         }
+
+        [Fact]
+        public void ANameCutInsideATwoByteCharacterFitsItsField()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                editor.SelectFolder(-1);
+                editor.SelectRows("listViewPerson", 0);
+                TextBox first = editor.Get<TextBox>("textBoxFirstName");
+                first.Text = "一郎あ";
+                Assert.StartsWith("一郎", first.Text);
+                Assert.True(System.Text.Encoding.GetEncoding(932).GetByteCount(first.Text) <= 5, first.Text);
+                Assert.Equal(first.Text, editor.Get<s11PersonFile>("_file").PersonList[0].FirstName);
+            }
+        }
     }
 }
