@@ -242,6 +242,9 @@ namespace s11Editor.PersonEditor
 				// filled from the selected tree node.
 				_file = new s11PersonFile(filepath, null);
 				toolStripStatusLabelFileName.Text = Path.GetFileName(filepath);
+				// The tree takes the focus first: clearing it clears the tab pages, and under Mono
+				// removing the page that holds the focus throws.
+				ActiveControl = treeViewGroup;
 				InitializeTreeNode();
 				InitializePersonCombo();
 				InitializePersonList();

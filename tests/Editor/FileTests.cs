@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using s11Editor.PersonEditor;
 using Xunit;
@@ -61,6 +62,24 @@ namespace s11Editor.Tests.Editor
                 editor.Form.Close();
                 Assert.True(editor.Form.IsDisposed, "closed");
                 Assert.Equal("山田三郎", FirstName(path));
+            }
+        }
+
+        [Fact]
+        public void OpenWorksWithTheFocusInThePersonList()
+        {
+            using (TestFiles files = new TestFiles())
+            using (EditorWindow editor = new EditorWindow())
+            {
+                string other = files.PersonFile("Other.s11", new[] { TestFiles.Person("劉", "備"), TestFiles.Person("関", "羽") }, new s11Item[0]);
+                editor.SelectFolder(-1);
+                editor.SelectRows("listViewPerson", 0);
+                editor.Get<ListView>("listViewPerson").Focus();
+                editor.AnswerFileDialog("openFileDialog", other);
+                editor.Click("openOToolStripMenuItem");
+                Assert.Equal("Other.s11", editor.Get<ToolStripStatusLabel>("toolStripStatusLabelFileName").Text);
+                editor.SelectFolder(-1);
+                Assert.Equal(new[] { "劉備", "関羽" }, editor.Get<ListView>("listViewPerson").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
             }
         }
     }
