@@ -923,28 +923,22 @@ namespace s11Editor.PersonEditor
             _mouseDownPoint = Point.Empty;
         }
 
-        //マウス移動中
-        private void listViewPerson_MouseMove(object sender, MouseEventArgs e)
+        // ドラッグ中にマウスが範囲から出たらドラッグ＆ドロップ開始
+        // The list view tells when the mouse leaves the drag rectangle (ItemDrag). Under Mono a drag
+        // started from MouseMove leaves the list view holding the index of the row pressed, which
+        // the drop's refilled list may no longer have.
+        private void listViewPerson_ItemDrag(object sender, ItemDragEventArgs e)
         {
             if (_mouseDownPoint != Point.Empty)
             {
-                // ドラッグ開始するマウスの位置の範囲
-                Rectangle r = new Rectangle(_mouseDownPoint.X - (SystemInformation.DragSize.Width / 2),
-                    _mouseDownPoint.Y - (SystemInformation.DragSize.Height / 2),
-                    SystemInformation.DragSize.Width,
-                    SystemInformation.DragSize.Height);
-                // ドラッグ中にマウスが範囲から出たらドラッグ＆ドロップ開始
-                if (r.Contains(e.X, e.Y) == false)
+                s11Person[] dragPerson = new s11Person[listViewPerson.SelectedItems.Count];
+                for (int i = 0; i < dragPerson.Length; i++)
                 {
-                    s11Person[] dragPerson = new s11Person[listViewPerson.SelectedItems.Count];
-                    for (int i = 0; i < dragPerson.Length; i++)
-                    {
-                        dragPerson[i] = (s11Person)listViewPerson.SelectedItems[i].Tag;
-                    }
-                    listViewPerson.DoDragDrop(dragPerson, DragDropEffects.All);
-                    // Reset after DoDragDrop returns, so one press starts at most one drag.
-                    _mouseDownPoint = Point.Empty;
+                    dragPerson[i] = (s11Person)listViewPerson.SelectedItems[i].Tag;
                 }
+                listViewPerson.DoDragDrop(dragPerson, DragDropEffects.All);
+                // Reset after DoDragDrop returns, so one press starts at most one drag.
+                _mouseDownPoint = Point.Empty;
             }
         }
 

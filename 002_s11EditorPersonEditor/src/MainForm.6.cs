@@ -2353,7 +2353,7 @@ namespace s11Editor.PersonEditor
             this.listViewPerson.QueryContinueDrag += new QueryContinueDragEventHandler(this.listViewPerson_QueryContinueDrag);
             this.listViewPerson.SelectedIndexChanged += new EventHandler(this.listViewPerson_SelectedIndexChanged);
             this.listViewPerson.MouseUp += new MouseEventHandler(this.listViewPerson_MouseUp);
-            this.listViewPerson.MouseMove += new MouseEventHandler(this.listViewPerson_MouseMove);
+            this.listViewPerson.ItemDrag += new ItemDragEventHandler(this.listViewPerson_ItemDrag);
             this.listViewPerson.MouseDown += new MouseEventHandler(this.listViewPerson_MouseDown);
             // 
             // columnHeaderName
@@ -3621,7 +3621,7 @@ namespace s11Editor.PersonEditor
             this.listViewItem.QueryContinueDrag += new QueryContinueDragEventHandler(this.listViewItem_QueryContinueDrag);
             this.listViewItem.SelectedIndexChanged += new EventHandler(this.listViewItem_SelectedIndexChanged);
             this.listViewItem.MouseUp += new MouseEventHandler(this.listViewItem_MouseUp);
-            this.listViewItem.MouseMove += new MouseEventHandler(this.listViewItem_MouseMove);
+            this.listViewItem.ItemDrag += new ItemDragEventHandler(this.listViewItem_ItemDrag);
             this.listViewItem.MouseDown += new MouseEventHandler(this.listViewItem_MouseDown);
             // 
             // columnHeaderItemName

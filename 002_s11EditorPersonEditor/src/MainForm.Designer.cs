@@ -19,20 +19,15 @@ namespace s11Editor.PersonEditor{
             _mouseDownPoint = Point.Empty;
 		}
 
-		private void listViewItem_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e){
+		// Started by the list view's ItemDrag, as the person list's drag is.
+		private void listViewItem_ItemDrag(object sender, System.Windows.Forms.ItemDragEventArgs e){
             if(_mouseDownPoint != Point.Empty){
-                Rectangle mouseRect = new Rectangle(_mouseDownPoint.X - SystemInformation.DragSize.Width/2,
-                    _mouseDownPoint.Y - SystemInformation.DragSize.Height/2,
-                    SystemInformation.DragSize.Width, SystemInformation.DragSize.Height);
-    
-                if(!mouseRect.Contains(e.X,e.Y)){
-                    s11Item[] items = new s11Item[this.listViewItem.SelectedItems.Count];
-                    for(int i=0;i<items.Length;i++){
-                        items[i] = (s11Item)this.listViewItem.SelectedItems[i].Tag;
-                    }
-                    this.listViewItem.DoDragDrop(items, DragDropEffects.All);
-                    _mouseDownPoint = Point.Empty;
+                s11Item[] items = new s11Item[this.listViewItem.SelectedItems.Count];
+                for(int i=0;i<items.Length;i++){
+                    items[i] = (s11Item)this.listViewItem.SelectedItems[i].Tag;
                 }
+                this.listViewItem.DoDragDrop(items, DragDropEffects.All);
+                _mouseDownPoint = Point.Empty;
             }
 		}
 

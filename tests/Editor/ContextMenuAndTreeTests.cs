@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using s11Editor.PersonEditor;
 using Xunit;
@@ -65,6 +69,62 @@ namespace s11Editor.Tests.Editor
             Rectangle bounds = folder.Bounds;
             Point screen = tree.PointToScreen(new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2));
             editor.Call("treeViewGroup_DragDrop", tree, new DragEventArgs(new DataObject(records), 0, screen.X, screen.Y, DragDropEffects.All, DragDropEffects.Move));
+        }
+
+        /// <summary>Drags with the real mouse (xdotool) from one screen point to another, pumping the window meanwhile.</summary>
+        private static void MouseDrag(Point from, Point to)
+        {
+            string moves = string.Format("mousemove {0} {1} sleep 0.3 mousedown 1 sleep 0.3 mousemove {2} {3} sleep 0.2 mousemove {4} {5} sleep 0.2 ",
+                from.X, from.Y, from.X + 4, from.Y + 4, from.X + 8, from.Y + 3);
+            for (int i = 1; i <= 4; i++)
+            {
+                moves += string.Format("mousemove {0} {1} sleep 0.2 ", from.X + (to.X - from.X) * i / 4, from.Y + (to.Y - from.Y) * i / 4);
+            }
+            using (Process xdotool = Process.Start("xdotool", moves + "sleep 0.3 mouseup 1"))
+            {
+                while (!xdotool.HasExited)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+            for (int i = 0; i < 50; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        [Fact]
+        public void AMouseDragMovesTheLastPersonIntoAFolderWithNoError()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                List<System.Exception> errors = new List<System.Exception>();
+                ThreadExceptionEventHandler record = (s, e) => errors.Add(e.Exception);
+                Application.ThreadException += record;
+                try
+                {
+                    TreeView tree = editor.Get<TreeView>("treeViewGroup");
+                    ListView list = editor.Get<ListView>("listViewPerson");
+                    editor.SelectFolder(-1);
+                    editor.Click("addAToolStripMenuItem");
+                    tree.Nodes[0].Expand();
+                    editor.SelectFolder(-1);
+                    editor.SelectRows("listViewPerson", 4);
+                    Rectangle row = list.Items[4].Bounds, folder = tree.Nodes[0].Nodes[0].Bounds;
+                    MouseDrag(list.PointToScreen(new Point(row.X + 20, row.Y + row.Height / 2)),
+                        tree.PointToScreen(new Point(folder.X + folder.Width / 2, folder.Y + folder.Height / 2)));
+                }
+                finally
+                {
+                    Application.ThreadException -= record;
+                }
+                Assert.Empty(errors);
+                Assert.Equal(1, editor.Get<s11PersonFile>("_file").PersonList[4].Directory);
+                Assert.Equal(new[] { "林四郎" }, editor.Get<ListView>("listViewPerson").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                Assert.False(editor.Form.IsDisposed);
+            }
         }
 
         [Fact]
