@@ -1,4 +1,8 @@
 using global::s11Editor.PersonEditor.Properties;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
 
 namespace s11Editor.PersonEditor
 {
@@ -266,6 +270,48 @@ namespace s11Editor.PersonEditor
         {
             Columns.Add("Display", typeof(string));
             Columns.Add("Value", typeof(ushort));
+        }
+    }
+    //------------------
+    //コンボボックスのセル
+    //------------------
+    /// <summary>
+    /// A combo cell that looks its code up in the table it is bound to: it shows the Display of its code, its
+    /// drop-down starts at that entry, and the Value of the entry chosen is stored. .NET's own cell does this
+    /// through DisplayMember and ValueMember; Mono's shows and stores the text. A code that is not in the table
+    /// shows as it is, and text that is not in it leaves the code as it is.
+    /// </summary>
+    public class DataGridComboCell : DataGridViewComboBoxCell
+    {
+        private int IndexOf(string member, object value)
+        {
+            IList rows = (IList)DataSource;
+            for (int i = 0; i < rows.Count; i++)
+            {
+                if (Equals(((DataRowView)rows[i])[member], value))
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            int i = IndexOf(ValueMember, value);
+            return i < 0 ? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context) : ((DataRowView)((IList)DataSource)[i])[DisplayMember];
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            int i = IndexOf(DisplayMember, formattedValue);
+            return i < 0 ? Value : ((DataRowView)((IList)DataSource)[i])[ValueMember];
+        }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            ((ComboBox)DataGridView.EditingControl).SelectedIndex = IndexOf(DisplayMember, initialFormattedValue);
         }
     }
 }

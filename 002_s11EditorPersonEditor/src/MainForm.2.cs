@@ -150,6 +150,23 @@ namespace s11Editor.PersonEditor
 			back3DDataGridViewComboBoxColumn.Tag = (int)0xff;
 			right3DDataGridViewComboBoxColumn.Tag = (int)0xff;
 			horse3DDataGridViewComboBoxColumn.Tag = (int)0xff;
+
+			// Every combo column's cells look their codes up in the column's table (DataGridComboCell).
+			foreach (DataGridViewColumn column in dataGridView.Columns)
+			{
+				DataGridViewComboBoxColumn combo = column as DataGridViewComboBoxColumn;
+				if (combo != null)
+				{
+					DataGridComboCell cell = new DataGridComboCell();
+					cell.DataSource = combo.DataSource;
+					cell.DisplayMember = combo.DisplayMember;
+					cell.ValueMember = combo.ValueMember;
+					cell.DisplayStyle = combo.DisplayStyle;
+					cell.FlatStyle = combo.FlatStyle;
+					cell.MaxDropDownItems = combo.MaxDropDownItems;
+					combo.CellTemplate = cell;
+				}
+			}
 		}
 
 		protected override void WndProc(ref Message m)

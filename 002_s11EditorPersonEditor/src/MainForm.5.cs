@@ -497,6 +497,18 @@ namespace s11Editor.PersonEditor
 
         // DataGridイベント
 
+        // リストタブを開く前に編集中のセルに今の値を入れ直す
+        private void tabControl_Selecting(object sender, TabControlCancelEventArgs e)
+        {
+            // With EditOnEnter the grid edits its current cell from the moment it is bound, and that edit keeps the
+            // value of that moment. Under Mono the List tab's first showing commits it, and later leaving the cell
+            // does, which would write an old value back over a Detail edit.
+            if (e.TabPage == tabPageList)
+            {
+                dataGridView.RefreshEdit();
+            }
+        }
+
         // 1回クリックだけでコンボボックスを表示させる（ちょっとびっくり）
         private void dataGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {

@@ -617,6 +617,7 @@ namespace s11Editor.PersonEditor
             this.tabControl.Multiline = true;
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
+            this.tabControl.Selecting += new TabControlCancelEventHandler(this.tabControl_Selecting);
             // 
             // tabPageDetail
             // 

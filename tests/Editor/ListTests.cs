@@ -51,6 +51,55 @@ namespace s11Editor.Tests.Editor
         }
 
         [Fact]
+        public void ADetailEditSurvivesTheListTabsShowing()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                s11Person[] persons = editor.Get<s11PersonFile>("_file").PersonList;
+                editor.SelectFolder(-1);
+                editor.SelectRows("listViewPerson", 0);
+                DataGridView grid = null;
+                foreach (string name in new[] { "Kan", "Tei" })
+                {
+                    editor.Get<TextBox>("textBoxLastName").Text = name;
+                    grid = ShowList(editor);
+                    Assert.Equal(name, grid.IsCurrentCellInEditMode ? grid.EditingControl.Text : grid[0, 0].FormattedValue);
+                    editor.Get<TabControl>("tabControl").SelectedTab = editor.Get<TabPage>("tabPageDetail");
+                    Application.DoEvents();
+                }
+                ShowList(editor);
+                grid.CurrentCell = grid[1, 1];
+                Application.DoEvents();
+                Assert.Equal("Tei", persons[0].LastName);
+            }
+        }
+
+        [Fact]
+        public void ComboCellsShowTheNamesOfTheirCodesAndStoreTheCodeChosen()
+        {
+            using (EditorWindow editor = new EditorWindow())
+            {
+                DataGridView grid = ShowList(editor);
+                s11Person[] persons = editor.Get<s11PersonFile>("_file").PersonList;
+                int sex = editor.Get<DataGridViewColumn>("sexDataGridViewComboBoxColumn").Index;
+                int father = editor.Get<DataGridViewColumn>("fatherDataGridViewComboBoxColumn").Index;
+                Assert.Equal(new object[] { "Male", "Female", "山田一郎" }, new[] { grid[sex, 0].FormattedValue, grid[sex, 2].FormattedValue, grid[father, 1].FormattedValue });
+                // Entering a cell starts its drop-down at the cell's own entry, and leaving it changes nothing.
+                grid.CurrentCell = grid[sex, 2];
+                Application.DoEvents();
+                Assert.Equal("Female", grid.EditingControl.Text);
+                grid.CurrentCell = grid[sex, 1];
+                Application.DoEvents();
+                Assert.Equal(1, persons[2].Sex);
+                ((ComboBox)grid.EditingControl).SelectedIndex = 1;
+                grid.CurrentCell = grid[sex, 0];
+                Application.DoEvents();
+                Assert.Equal(1, persons[1].Sex);
+                Assert.Equal("Female", grid[sex, 1].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void SortingByAColumnRenumbersEveryReference()
         {
             using (EditorWindow editor = new EditorWindow())
