@@ -64,10 +64,10 @@ namespace s11Editor.PersonEditor
                 return;
 
             // Selecting a page raises SelectedIndexChanged, which fills the grid. fid 85 gives
-            // page 2; values outside 0..2399 open the first page.
-            if (fid >= 0 && fid < 2400)
+            // page 2 when the file starts at 0; an ID outside the file's faces opens the first page.
+            if (fid >= _file.StartNumber && fid < _file.StartNumber + _file.Count)
             {
-                int page = (int)Math.Floor((double)fid / (double)_count);
+                int page = (fid - _file.StartNumber) / _count;
                 comboBoxPage.SelectedIndex = page;
             }
             else
@@ -113,6 +113,7 @@ namespace s11Editor.PersonEditor
                     _panelList[i].Face = _file.FaceList[top + i];
                     int id = _file.StartNumber + top + i;
                     _panelList[i].FaceID = id;
+                    _panelList[i].Visible = true;
                     
                     // Names are looked up by the numbered ID, not by the list index.
                     if (0 <= id && id < _nameList.Length)
@@ -127,11 +128,13 @@ namespace s11Editor.PersonEditor
                         _panelList[i].BackColor = System.Drawing.SystemColors.Control;
                 }
 
-                // Panels past the end of a short page get no image and ID 0.
+                // Panels past the end of a short page get no image and ID 0, and are hidden so
+                // they can be neither seen nor clicked.
                 for (int i = len; i < _count; i++)
                 {
                     _panelList[i].FaceImage = null;
                     _panelList[i].FaceID = 0;
+                    _panelList[i].Visible = false;
                 }
 
             }

@@ -31,13 +31,13 @@ namespace s11Editor.PersonEditor
             new Point(Width-5, Height-5),
             new Point(Width-5, 10),
             new Point(12+(int)sz.Width, 10)};
-            g.DrawLines(new Pen(Color.Gray, 1), pts);
+            g.DrawLines(Pens.Gray, pts);
             // These white lines sit one pixel off the gray ones to give the frame its etched look.
-            g.DrawLine(new Pen(Color.White, 1), new Point(8, 11), new Point(4, 11));
-            g.DrawLine(new Pen(Color.White, 1), new Point(4, 11), new Point(4, Height - 6));
-            g.DrawLine(new Pen(Color.White, 1), new Point(3, Height - 4), new Point(Width - 4, Height - 4));
-            g.DrawLine(new Pen(Color.White, 1), new Point(Width - 4, Height - 4), new Point(Width - 4, 10));
-            g.DrawLine(new Pen(Color.White, 1), new Point(Width - 6, 11), new Point(12 + (int)sz.Width, 11));
+            g.DrawLine(Pens.White, new Point(8, 11), new Point(4, 11));
+            g.DrawLine(Pens.White, new Point(4, 11), new Point(4, Height - 6));
+            g.DrawLine(Pens.White, new Point(3, Height - 4), new Point(Width - 4, Height - 4));
+            g.DrawLine(Pens.White, new Point(Width - 4, Height - 4), new Point(Width - 4, 10));
+            g.DrawLine(Pens.White, new Point(Width - 6, 11), new Point(12 + (int)sz.Width, 11));
             ResumeLayout(false);
         }
     }

@@ -152,8 +152,11 @@ namespace s11Editor.PersonEditor
 			horse3DDataGridViewComboBoxColumn.Tag = (int)0xff;
 
 			// Every combo column's cells look their codes up in the column's table (DataGridComboCell).
+			// Header clicks sort through dataGridView_ColumnHeaderMouseClick alone: under Mono an
+			// Automatic column clears its own glyph first, so a second click never sorted descending.
 			foreach (DataGridViewColumn column in dataGridView.Columns)
 			{
+				column.SortMode = DataGridViewColumnSortMode.Programmatic;
 				DataGridViewComboBoxColumn combo = column as DataGridViewComboBoxColumn;
 				if (combo != null)
 				{
@@ -191,7 +194,9 @@ namespace s11Editor.PersonEditor
 
 		private void openOToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			OpenFile();
+			// Unsaved edits are offered for saving first, as on close; Cancel keeps the file open.
+			if (AskSave())
+				OpenFile();
 		}
 
 		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

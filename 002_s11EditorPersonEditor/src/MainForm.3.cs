@@ -260,9 +260,9 @@ namespace s11Editor.PersonEditor
                         combo.SelectedItem = combo.Text;
                         return;
                     }
+                    // This fallback runs when nothing matched; an empty combo keeps no selection.
+                    combo.SelectedIndex = 0;
                 }
-                // This fallback runs when nothing matched, including for an empty combo.
-                combo.SelectedIndex = 0;
             }
         }
 
@@ -295,6 +295,7 @@ namespace s11Editor.PersonEditor
                     }
                     this.UpdatePerson();
                 }
+                dialog.Dispose();
             }
         }
 
@@ -945,13 +946,13 @@ namespace s11Editor.PersonEditor
                         // colour per ability axis.
                         pgb.SurroundColors = new Color[] { Color.FromArgb(alpha, Color.Purple), Color.FromArgb(alpha, Color.Red), Color.FromArgb(alpha, Color.Blue), Color.FromArgb(alpha, Color.Green), Color.FromArgb(alpha, Color.Yellow) };
                         g.FillPolygon(pgb, points);
+                        pgb.Dispose();
                         gp1.Dispose();
                     }
                 }
             }
             brush.Dispose();
             pen.Dispose();
-            g.Dispose();
         }
         #endregion
     }

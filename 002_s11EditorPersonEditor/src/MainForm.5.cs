@@ -488,6 +488,7 @@ namespace s11Editor.PersonEditor
                     // the selection.
                     UpdateItem();
                 }
+                dialog.Dispose();
             }
         }
 
@@ -783,9 +784,8 @@ namespace s11Editor.PersonEditor
         private void treeViewGroup_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             int tag = (int)e.Node.Tag;
-            // e.Label is null when an edit is cancelled, and that null is then stored as the
-            // folder name.
-            if (tag > 0)
+            // e.Label is null when an edit is cancelled, and the folder keeps its name.
+            if (tag > 0 && e.Label != null)
             {
                 if ((int)e.Node.Parent.Tag == -1 && (string)_file.PersonDirectory[tag] != e.Label)
                 {

@@ -124,6 +124,7 @@ namespace s11Editor.PersonEditor{
         private void versionVToolStripMenuItem_Click(object sender, EventArgs e){
             VersionDialog vd = new VersionDialog(this.Text,"Update " + _update);
             vd.ShowDialog(this);
+            vd.Dispose();
         }
 
         private void eUDCEToolStripMenuItem_Click(object sender, EventArgs e){

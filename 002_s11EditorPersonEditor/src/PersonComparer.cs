@@ -50,9 +50,9 @@ namespace s11Editor.PersonEditor
 				String value2 = (String)_info.GetValue(o2, null);
 
 				if (_order == SortOrder.Ascending)
-					return String.Compare(value2, value1);
-				else
 					return String.Compare(value1, value2);
+				else
+					return String.Compare(value2, value1);
 			}
 			else if (_info.PropertyType == typeof(System.Boolean))
 			{
@@ -60,9 +60,9 @@ namespace s11Editor.PersonEditor
 				Boolean value2 = (Boolean)_info.GetValue(o2, null);
 
 				if (_order == SortOrder.Ascending)
-					return value2.CompareTo(value1);
-				else
 					return value1.CompareTo(value2);
+				else
+					return value2.CompareTo(value1);
 			}
 			else if (_info.PropertyType == typeof(System.Int32))
 			{

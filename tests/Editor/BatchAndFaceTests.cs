@@ -75,5 +75,24 @@ namespace s11Editor.Tests.Editor
                 Assert.NotNull(editor.Get<PictureBox>("pictureBoxImage").Image);
             }
         }
+
+        [Fact]
+        public void ThePickerOfAnArchiveStartingPastZeroOpensAtTheFacesPageAndHidesTheEmptyPanels()
+        {
+            s11FaceFile file = new s11FaceFile();
+            file.SetStartID(100);
+            for (int i = 0; i < 45; i++)
+            {
+                file.AddFace();
+            }
+            using (FaceSelectDialog dialog = new FaceSelectDialog(file, 141))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                FaceViewPanel[] panels = (FaceViewPanel[])Private(dialog, "_panelList");
+                Assert.Equal("140 - 179", ((ComboBox)Private(dialog, "comboBoxPage")).Text);
+                Assert.Equal(new object[] { 141, System.Drawing.Color.LightBlue, true, false }, new object[] { panels[1].FaceID, panels[1].BackColor, panels[4].Visible, panels[5].Visible });
+            }
+        }
     }
 }

@@ -141,6 +141,8 @@ namespace s11Editor.Tests.Editor
                     TreeNode folder = tree.Nodes[-1 - root].Nodes[0];
                     folder.Parent.Expand();
                     editor.Call("treeViewGroup_AfterLabelEdit", tree, new NodeLabelEditEventArgs(folder, "Chosen"));
+                    // A cancelled edit (no label) keeps the name.
+                    editor.Call("treeViewGroup_AfterLabelEdit", tree, new NodeLabelEditEventArgs(folder));
                 }
                 Assert.Equal("Chosen", file.PersonDirectory[1]);
                 Assert.Equal("Chosen", file.ItemDirectory[1]);

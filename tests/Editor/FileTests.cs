@@ -55,6 +55,12 @@ namespace s11Editor.Tests.Editor
                 editor.SelectFolder(-1);
                 editor.SelectRows("listViewPerson", 0);
                 editor.Get<TextBox>("textBoxFirstName").Text = "三郎";
+                // Open asks about the unsaved edit first; Cancel keeps the file and the edit.
+                string asked = null;
+                editor.AnswerDialog(d => { asked = d.Text; EditorWindow.ClickButton(d, DialogResult.Cancel); });
+                editor.Click("openOToolStripMenuItem");
+                Assert.Equal("Confirmation", asked);
+                Assert.Equal("山田三郎", editor.Get<s11PersonFile>("_file").PersonList[0].Name);
                 editor.AnswerDialog(d => EditorWindow.ClickButton(d, DialogResult.Cancel));
                 editor.Form.Close();
                 Assert.True(editor.Form.Visible, "still open");

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using s11Editor.PersonEditor;
 using Xunit;
@@ -117,6 +118,19 @@ namespace s11Editor.Tests.Editor
                 Assert.Equal(new[] { "川口花子", "林四郎", "山田二郎", "山田一郎", "森三郎" }, file.PersonList.Take(5).Select(p => p.Name).ToArray());
                 Assert.Equal(before, new[] { name(jiro.Father), name(ichiro.Mate), name(saburo.Hate1), name(item.Person) });
                 Assert.EndsWith(" *", editor.Form.Text);
+
+                // Header clicks as the grid takes them: a text column sorts ascending, then descending; a flag column
+                // ascending.
+                Action<string> click = column => typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid,
+                    new object[] { new DataGridViewCellMouseEventArgs(editor.Get<DataGridViewColumn>(column).Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Func<string> lastNames = () => String.Join(" ", file.PersonList.Take(5).Select(p => p.LastName));
+                click("lastNameDataGridViewTextBoxColumn");
+                Assert.Equal("山田 山田 川口 林 森", lastNames());
+                click("lastNameDataGridViewTextBoxColumn");
+                Assert.Equal("森 林 川口 山田 山田", lastNames());
+                file.PersonList[0].Frenzy = true;
+                click("frenzyDataGridViewCheckBoxColumn");
+                Assert.True(file.PersonList[4].Frenzy);
             }
         }
     }
