@@ -86,7 +86,7 @@ namespace s11Editor.Tests.Library
             {
                 string path = files.PathOf("msg.s11");
                 File.WriteAllBytes(path, Ls11(Messages(
-                    Bytes("Go on", 0x0A, (byte)'G', (byte)'o'),
+                    Bytes("Go on", 0x0A, 0x0A, (byte)'G', (byte)'o'),
                     Bytes("", 0x8A, 0xBF, 0x8E, 0x9A),
                     Bytes("", 0x01, 0x43, 0x00, 0x00, 0xB1, 0xB6, 0xDE),
                     Bytes("abababab"),
@@ -95,7 +95,7 @@ namespace s11Editor.Tests.Library
                 file.DecodeMsgFile();
 
                 Assert.Equal(5, file.Length);
-                Assert.Equal(new[] { "Go on\r\nGo", "漢字", "<ME>あが", "abababab", "Go on!" },
+                Assert.Equal(new[] { "Go on\r\n\r\nGo", "漢字", "<ME>あが", "abababab", "Go on!" },
                     new[] { file[0].Message, file[1].Message, file[2].Message, file[3].Message, file[4].Message });
                 Assert.Equal(288u + 22, file[0].StartAddress);
             }
@@ -109,11 +109,11 @@ namespace s11Editor.Tests.Library
                 string path = files.PathOf("tags.s11");
                 File.WriteAllBytes(path, Ls11(Messages(
                     Bytes("", 0x01, 0x43, 0x01, 0xD0, 0x01, 0x43, (byte)'1', (byte)'2', 0x02, 0x96, 0x31, 0x78, (byte)'x', 0x02, 0x96, 0x30, 0x78),
-                    Bytes("", 0x1B, 0x4B, 0xB1, 0xCA, 0xDF, 0x1B, 0x48))));
+                    Bytes("", 0x1B, 0x4B, 0xB1, 0x20, 0xCA, 0xDF, 0x1B, 0x48))));
                 s11MsgFile file = new s11MsgFile(path);
                 file.DecodeMsgFile();
                 Assert.Equal("<LAUGH><T12><c1>x</c>", file[0].Message);
-                Assert.Equal("アパ", file[1].Message);
+                Assert.Equal("ア パ", file[1].Message);
             }
         }
 

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using s11Editor.PersonEditor;
 using Xunit;
 
@@ -40,6 +41,16 @@ namespace s11Editor.Tests.Library
                     Assert.Equal("魏の基礎を築いた。", r.History);
                     Assert.False(r.Changed);
                 }
+
+                // An existing record is rewritten up to its last read field: the three unread bytes after it stay.
+                byte[] record = File.ReadAllBytes(path);
+                record[149] = record[150] = record[151] = 7;
+                File.WriteAllBytes(path, record);
+                using (FileStream fs = new FileStream(path, FileMode.Open))
+                {
+                    p.Save(fs, false);
+                }
+                Assert.Equal(new byte[] { 7, 7, 7 }, File.ReadAllBytes(path).Skip(149).Take(3).ToArray());
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using s11Editor.ResourceEditor;
 using Xunit;
@@ -132,6 +133,32 @@ namespace s11Editor.Tests.Library
                 Assert.True(read.SaveImage(0, files.PathOf("out")));
                 Assert.Equal(Shade(0, 1), Pixel(new Bitmap(files.PathOf("out_0_1.bmp"))));
                 Assert.True(File.Exists(files.PathOf("out_1_1.bmp")));
+            }
+        }
+
+        [Fact]
+        public void ImagesOfOtherLevelCountsAndOddWidthsAreReadSavedAndCounted()
+        {
+            using (TestFiles files = new TestFiles())
+            {
+                // One 4x4 image of one level, then a 10x4 image of two levels (the second 5x2, rows of 15 bytes).
+                byte[] body = Images(1, 1, 4, 4).Skip(16).Concat(Images(1, 2, 10, 4).Skip(16)).ToArray();
+                string path = Archive(files, Entry("WFTX0010", BitConverter.GetBytes(2), body));
+                s11ImageResource images = new s11ResourceFile(path, null).GetImageResource(0);
+                Assert.Equal(new Size(5, 2), images[2].Size);
+                Assert.Equal(Shade(0, 1), Color.FromArgb(images.GetImage(2).GetPixel(4, 1).ToArgb()));
+
+                s11ResourceFile file = new s11ResourceFile(path, null);
+                Assert.True(file.ReplaceImage(0, 2, TestFiles.Filled(5, 2, Color.FromArgb(10, 20, 30))));
+                Assert.True(file.SaveFile());
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Write))
+                {
+                    images.SaveWithHeader(fs);
+                }
+                images = new s11ResourceFile(path, null).GetImageResource(0);
+                Assert.Equal(3, images.ImageCount);
+                Assert.Equal(Color.FromArgb(10, 20, 30), Color.FromArgb(images.GetImage(2).GetPixel(4, 1).ToArgb()));
+                Assert.False(new s11ImageResource(path, 0, 0, 0, null).Directory);
             }
         }
 

@@ -68,14 +68,19 @@ namespace s11Editor.MsgEditor
 
             while (nPos < _msg.Length)
             {
-                // Every tag is tried in turn on each pass, so several adjacent tags can be
-                // consumed before the byte-class checks below run.
+                // Every tag is tried in turn, and after each match the tags are tried again from the
+                // first, so all adjacent tags are consumed before the byte-class checks below run.
                 for (int j = 0; j < _tag.Length; j++)
                 {
+                    int before = nPos;
                     string word = _tag[j].SearchTag(_msg, ref nPos);
                     if (word != string.Empty)
                     {
                         sb.Append(word);
+                    }
+                    if (nPos != before)
+                    {
+                        j = -1;
                     }
                 }
 
@@ -117,7 +122,16 @@ namespace s11Editor.MsgEditor
 
                     while (nPos + 1 < _msg.Length && _msg[nPos] != 0x1B && _msg[nPos] != 0x48)
                     {
-                        nPos = ReplaceKana(nPos, sb);
+                        // A byte outside the kana table, such as a space, is shown as it is.
+                        if (0xA6 <= _msg[nPos] && _msg[nPos] <= 0xDF)
+                        {
+                            nPos = ReplaceKana(nPos, sb);
+                        }
+                        else
+                        {
+                            sb.Append(Encoding.GetEncoding(932).GetString(new byte[] { _msg[nPos] }));
+                            nPos++;
+                        }
                     }
 
                     nPos = nPos + 2;

@@ -269,8 +269,8 @@ namespace s11Editor.PersonEditor
             get { return _value; }
             set
             {
-                byte v = Convert.ToByte(value);
-                if (0 <= value && value <= 65535 && _value != v)
+                byte v = (byte)value;
+                if (0 <= value && value <= 255 && _value != v)
                 {
                     _value = v;
                     _changed = true;
@@ -286,8 +286,8 @@ namespace s11Editor.PersonEditor
             get { return _image; }
             set
             {
-                byte v = Convert.ToByte(value);
-                if (0 <= value && value <= 65535 && _image != v)
+                byte v = (byte)value;
+                if (0 <= value && value <= 255 && _image != v)
                 {
                     _image = v;
                     _changed = true;

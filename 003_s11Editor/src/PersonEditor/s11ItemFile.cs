@@ -63,7 +63,7 @@ namespace s11Editor.PersonEditor
         public bool Changed
         {
             get { return _changed; }
-            set { _changed = true; }
+            set { _changed = value; }
         }
 
         /// <summary>

@@ -2369,15 +2369,15 @@ namespace s11Editor.PersonEditor
 
         /// <summary>
         /// Writes one record at the stream's current position. An existing record gets only its
-        /// first 152 bytes rewritten, leaving the biography and trailing fields in the file
-        /// untouched. A new record is 757 bytes: 152 + 3 + 500 + 83 + 6 + 13 zero bytes. A null
+        /// first 149 bytes rewritten, leaving the three unread bytes, the biography and trailing
+        /// fields in the file untouched. A new record is 757 bytes: 152 + 3 + 500 + 83 + 6 + 13 zero bytes. A null
         /// stream writes nothing.
         /// </summary>
         public void Save(FileStream fs, bool newPerson)
         {
             if (fs != null)
             {
-                int length = 152;
+                int length = 149;
                 if (newPerson == true)
                 {
                     length = 757;

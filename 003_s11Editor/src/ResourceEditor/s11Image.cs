@@ -150,7 +150,7 @@ namespace s11Editor.ResourceEditor
 								try{
 									System.Drawing.Imaging.BitmapData	map=image.LockBits(new System.Drawing.Rectangle(0,0,image.Width,image.Height),System.Drawing.Imaging.ImageLockMode.ReadOnly,image.PixelFormat);
 
-									System.Runtime.InteropServices.Marshal.Copy(map.Scan0,imagedata,0,imagedata.Length);
+									s11Image.CopyRows(imagedata,map,false);
 									image.UnlockBits(map);
 
 									if( (iiBit==24) && (oiBit==32) )
@@ -204,7 +204,7 @@ namespace s11Editor.ResourceEditor
 
 									newimage = new System.Drawing.Bitmap(image.Width,image.Height,format);
 									System.Drawing.Imaging.BitmapData map1=newimage.LockBits(new System.Drawing.Rectangle(0,0,newimage.Width,newimage.Height),System.Drawing.Imaging.ImageLockMode.WriteOnly,newimage.PixelFormat);
-									System.Runtime.InteropServices.Marshal.Copy(newdata,0,map1.Scan0,newdata.Length);
+									s11Image.CopyRows(newdata,map1,true);
 									newimage.UnlockBits(map1);
 								}
 								catch(Exception e)
@@ -225,6 +225,27 @@ namespace s11Editor.ResourceEditor
 				default:
 					return image;
 					// not support
+			}
+		}
+
+		/// <summary>
+		/// Copies pixel rows between data stored without row padding and a locked bitmap, whose
+		/// rows start Stride bytes apart: 5 pixels at 24 bits are 15 bytes of data and 16 of bitmap.
+		/// </summary>
+		public static void CopyRows(byte[] data,System.Drawing.Imaging.BitmapData map,bool toBitmap)
+		{
+			int row = data.Length/map.Height;
+			for(int y=0 ; y<map.Height ; y++)
+			{
+				System.IntPtr line = new System.IntPtr(map.Scan0.ToInt64()+(long)y*map.Stride);
+				if(toBitmap)
+				{
+					System.Runtime.InteropServices.Marshal.Copy(data,y*row,line,row);
+				}
+				else
+				{
+					System.Runtime.InteropServices.Marshal.Copy(line,data,y*row,row);
+				}
 			}
 		}
 
@@ -275,7 +296,7 @@ namespace s11Editor.ResourceEditor
 			System.Drawing.Bitmap	image = new System.Drawing.Bitmap(_size.Width,_size.Height,format);
 			System.Drawing.Imaging.BitmapData map  = image.LockBits(new System.Drawing.Rectangle(0,0,_size.Width,_size.Height),System.Drawing.Imaging.ImageLockMode.WriteOnly,format);
 							
-			System.Runtime.InteropServices.Marshal.Copy(temp,0,map.Scan0,temp.Length);
+			s11Image.CopyRows(temp,map,true);
 			image.UnlockBits(map);
 			
 			if( _colorBit==8 )
@@ -294,8 +315,11 @@ namespace s11Editor.ResourceEditor
 		}
 		public System.Drawing.Bitmap	GetThumbnail(System.IO.FileStream fs,System.Drawing.Size thumbnailSize)
 		{
-			Bitmap image = GetImage(fs);
-			return s11Image.GetThumbnail(image,thumbnailSize);
+			// The full-size image is only the thumbnail's source; an unsupported depth gives none.
+			using(Bitmap image = GetImage(fs))
+			{
+				return image==null ? null : s11Image.GetThumbnail(image,thumbnailSize);
+			}
 		}
 
 
@@ -400,7 +424,7 @@ namespace s11Editor.ResourceEditor
 				byte[] imagedata = new byte[_size.Width*_size.Height*_colorBit/8];
 				System.Drawing.Imaging.BitmapData map = _image.LockBits(new System.Drawing.Rectangle(0,0,_size.Width,_size.Height),System.Drawing.Imaging.ImageLockMode.ReadOnly,_image.PixelFormat);
 
-				System.Runtime.InteropServices.Marshal.Copy(map.Scan0,imagedata,0,imagedata.Length);
+				s11Image.CopyRows(imagedata,map,false);
 				_image.UnlockBits(map);
 
 				fs.Write(imagedata,0,imagedata.Length);

@@ -106,8 +106,14 @@ namespace s11Editor.ResourceEditor
                 }
                 else if (0 <= index && index < ImageCount)
                 {
-                    int a;
-                    int q = Math.DivRem(index, _imageList[0].Length, out a);
+                    // Images may differ in their number of levels, so the levels are walked.
+                    int a = index;
+                    int q = 0;
+                    while (a >= _imageList[q].Length)
+                    {
+                        a -= _imageList[q].Length;
+                        q++;
+                    }
                     return _imageList[q][a];
                 }
                 else
@@ -122,7 +128,7 @@ namespace s11Editor.ResourceEditor
         /// </summary>
         public bool Directory
         {
-            get { return (_imageList.Length > 1 || _imageList[0].Length > 1) ? true : false; }
+            get { return (_imageList.Length > 1 || (_imageList.Length == 1 && _imageList[0].Length > 1)) ? true : false; }
         }
 
         /// <summary>
@@ -427,9 +433,8 @@ namespace s11Editor.ResourceEditor
             fs.Write(data, 0, data.Length);
             data = BitConverter.GetBytes(_length);
             fs.Write(data, 0, data.Length);
-            // ImageCount counts levels too. It matches the count field read by the constructor
-            // only when every image has a single level.
-            data = BitConverter.GetBytes(ImageCount);
+            // The count field the constructor reads is the number of images, not of levels.
+            data = BitConverter.GetBytes(_imageList.Length);
             fs.Write(data, 0, data.Length);
             // Save writes nothing unless the resource is marked changed, so only the header is
             // written for an unchanged resource.

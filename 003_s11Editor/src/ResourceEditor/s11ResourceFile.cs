@@ -238,8 +238,8 @@ namespace s11Editor.ResourceEditor
         public s11ImageResource GetImageResource(int rid)
         {
             int n = rid - _startID;
-            // After the range check, _res[n] is assumed to be non-null.
-            if (0 <= n && n < _res.Length && _res[rid - _startID].Type == ResourceType.WFTX)
+            // A slot a failed load left empty gives null, as a resource of another kind does.
+            if (0 <= n && n < _res.Length && _res[n] != null && _res[rid - _startID].Type == ResourceType.WFTX)
             {
                 return (s11ImageResource)_res[rid - _startID];
             }
@@ -257,7 +257,7 @@ namespace s11Editor.ResourceEditor
         public s11MusicResource GetMusicResource(int rid)
         {
             int n = rid - _startID;
-            if (0 <= n && n < _res.Length && _res[rid - _startID].Type == ResourceType.KOVS)
+            if (0 <= n && n < _res.Length && _res[n] != null && _res[rid - _startID].Type == ResourceType.KOVS)
             {
                 return (s11MusicResource)_res[rid - _startID];
             }
@@ -275,7 +275,7 @@ namespace s11Editor.ResourceEditor
         public s11HexResource GetHexResource(int rid)
         {
             int n = rid - _startID;
-            if (0 <= n && n < _res.Length && _res[rid - _startID].Type == ResourceType.SHEX)
+            if (0 <= n && n < _res.Length && _res[n] != null && _res[rid - _startID].Type == ResourceType.SHEX)
             {
                 return (s11HexResource)_res[rid - _startID];
             }
@@ -438,7 +438,7 @@ namespace s11Editor.ResourceEditor
         public bool LoadImage(int rid)
         {
             int n = rid - _startID;
-            if (0 <= n && n < _res.Length && _res[n].Type == ResourceType.WFTX)
+            if (0 <= n && n < _res.Length && _res[n] != null && _res[n].Type == ResourceType.WFTX)
             {
                 s11ImageResource r = (s11ImageResource)_res[n];
                 using (FileStream fs = new FileStream(_filepath, FileMode.Open, FileAccess.Read, FileShare.Read))
@@ -471,7 +471,7 @@ namespace s11Editor.ResourceEditor
         public Bitmap GetThumbnail(int rid, Size thumbnailSize)
         {
             int n = rid - _startID;
-            if (0 <= n && n < _res.Length && _res[n].Type == ResourceType.WFTX)
+            if (0 <= n && n < _res.Length && _res[n] != null && _res[n].Type == ResourceType.WFTX)
             {
                 s11ImageResource r = (s11ImageResource)_res[n];
                 using (FileStream fs = new FileStream(_filepath, FileMode.Open, FileAccess.Read, FileShare.Read))
@@ -499,12 +499,12 @@ namespace s11Editor.ResourceEditor
         public bool SaveImage(int rid, string savepath)
         {
             int n = rid - _startID;
-            if (0 <= n && n < _res.Length && _res[n].Type == ResourceType.WFTX)
+            if (0 <= n && n < _res.Length && _res[n] != null && _res[n].Type == ResourceType.WFTX)
             {
                 s11ImageResource r = (s11ImageResource)_res[n];
                 return r.SaveImage(savepath);
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ namespace s11Editor.ResourceEditor
         public bool ReplaceImage(int rid, int imageID, Bitmap image)
         {
             int n = rid - _startID;
-            if (0 <= n && n < _res.Length && _res[n].Type == ResourceType.WFTX)
+            if (0 <= n && n < _res.Length && _res[n] != null && _res[n].Type == ResourceType.WFTX)
             {
                 s11ImageResource r = (s11ImageResource)_res[n];
                 if (r.ReplaceImage(imageID, image))

@@ -174,9 +174,8 @@ namespace s11Editor.ResourceEditor
 			System.Drawing.Bitmap image = new System.Drawing.Bitmap(img_width,img_height,format);
 			System.Drawing.Imaging.BitmapData map  = image.LockBits(new System.Drawing.Rectangle(0,0,img_width,img_height),System.Drawing.Imaging.ImageLockMode.WriteOnly,format);
 							
-			// The raw bytes are copied straight into the locked bits, so each row of the stored
-			// data has to line up with the bitmap's stride.
-			System.Runtime.InteropServices.Marshal.Copy(temp,0,map.Scan0,temp.Length);
+			// The rows are copied one by one, since the bitmap pads each row to its stride.
+			s11Image.CopyRows(temp,map,true);
 			image.UnlockBits(map);
 
 			if( img_color==8 )
@@ -201,7 +200,10 @@ namespace s11Editor.ResourceEditor
 			System.Drawing.Bitmap image = GetImage();
 			if(image!=null)
 			{
-				return s11Image.GetThumbnail(image,thumbnailSize);
+				// The full-size copy is only the thumbnail's source.
+				System.Drawing.Bitmap thumbnail = s11Image.GetThumbnail(image,thumbnailSize);
+				image.Dispose();
+				return thumbnail;
 			}
 			else
 			{
@@ -284,7 +286,7 @@ namespace s11Editor.ResourceEditor
 				byte[] imagedata = new byte[_image.Width*_image.Height*color/8];
 				System.Drawing.Imaging.BitmapData map = _image.LockBits(new System.Drawing.Rectangle(0,0,_image.Width,_image.Height),System.Drawing.Imaging.ImageLockMode.ReadOnly,_image.PixelFormat);
 
-				System.Runtime.InteropServices.Marshal.Copy(map.Scan0,imagedata,0,imagedata.Length);
+				s11Image.CopyRows(imagedata,map,false);
 				_image.UnlockBits(map);
 
 				fs.Write(imagedata,0,imagedata.Length);
