@@ -60,6 +60,7 @@ namespace s11Editor.Common
 						key.SetValue("Place4", mylocaldir, RegistryValueKind.String);
 					}
 				}
+				key.Close();
 			}
 		}
 
@@ -123,6 +124,7 @@ namespace s11Editor.Common
 						{
 							key.DeleteValue("Place4", false);
 						}
+						key.Close();
 					}
 				}
 			}
@@ -146,17 +148,18 @@ namespace s11Editor.Common
 			if( regkey!=null )
 			{
 				RegistryKey regkey2 = regkey.OpenSubKey("Install");
+				regkey.Close();
 				if( regkey2!=null )
 				{
-					string installdir = (string)regkey2.GetValue("InstallInfo");
+					string installdir = (string)regkey2.GetValue("InstallInfo", string.Empty);
+					regkey2.Close();
 					// A trailing backslash is trimmed so callers can append "\\Media" without
-					// doubling it; an empty or missing value throws here.
-					if( installdir[installdir.Length-1]=='\\' )
+					// doubling it; an empty or missing value names no folder.
+					if( installdir.EndsWith("\\") )
 					{
 						installdir = installdir.Substring(0, installdir.Length-1);
 					}
-					System.IO.DirectoryInfo di = new System.IO.DirectoryInfo(installdir);
-					if( di.Exists )
+					if( System.IO.Directory.Exists(installdir) )
 					{
 						return installdir;
 					}

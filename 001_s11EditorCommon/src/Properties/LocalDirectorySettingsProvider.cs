@@ -46,11 +46,12 @@ namespace s11Editor.Common.Properties
 
             if (fi.Exists)
             {
-                // The stream is closed only after a successful deserialize, so a malformed file
-                // throws and leaves the handle open.
-                FileStream fs = new FileStream(_filepath, FileMode.Open);
-                PropertyHolderList phl = (PropertyHolderList)xser.Deserialize(fs);
-                fs.Close();
+                // The stream is closed even when a malformed file makes deserializing throw.
+                PropertyHolderList phl;
+                using (FileStream fs = new FileStream(_filepath, FileMode.Open))
+                {
+                    phl = (PropertyHolderList)xser.Deserialize(fs);
+                }
                 foreach (SettingsProperty sp in collection)
                 {
                     SettingsPropertyValue spv = new SettingsPropertyValue(sp);
