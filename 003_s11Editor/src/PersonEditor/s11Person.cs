@@ -2370,8 +2370,8 @@ namespace s11Editor.PersonEditor
         /// <summary>
         /// Writes one record at the stream's current position. An existing record gets only its
         /// first 149 bytes rewritten, leaving the three unread bytes, the biography and trailing
-        /// fields in the file untouched. A new record is 757 bytes: 152 + 3 + 500 + 83 + 6 + 13 zero bytes. A null
-        /// stream writes nothing.
+        /// fields in the file untouched. A new record is 757 bytes: 149 + 3 + 500 + 83 + 6 + 16
+        /// zero bytes. A null stream writes nothing.
         /// </summary>
         public void Save(FileStream fs, bool newPerson)
         {
