@@ -106,15 +106,8 @@ namespace s11Editor.ResourceEditor
                 }
                 else if (0 <= index && index < ImageCount)
                 {
-                    // Images may differ in their number of levels, so the levels are walked.
-                    int a = index;
-                    int q = 0;
-                    while (a >= _imageList[q].Length)
-                    {
-                        a -= _imageList[q].Length;
-                        q++;
-                    }
-                    return _imageList[q][a];
+                    // Images may differ in their number of levels, so GetS11Image walks them.
+                    return GetS11Image(index);
                 }
                 else
                 {
