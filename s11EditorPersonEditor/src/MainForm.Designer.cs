@@ -181,14 +181,14 @@ namespace s11Editor.PersonEditor
             this.label46 = new Label();
             this.label44 = new Label();
             this.label41 = new Label();
-            this.panelRader = new Panel();
+            this.panelRadar = new Panel();
             this.numericUpDownAppear = new NumericUpDown();
             this.numericUpDownDeath = new NumericUpDown();
             this.numericUpDownBirth = new NumericUpDown();
             this.label37 = new Label();
             this.comboBoxOrigin = new ComboBox();
             this.textBoxOld = new TextBox();
-            this.comboBoxDeathCouse = new ComboBox();
+            this.comboBoxDeathCause = new ComboBox();
             this.comboBoxSex = new ComboBox();
             this.label4 = new Label();
             this.label3 = new Label();
@@ -1786,14 +1786,14 @@ namespace s11Editor.PersonEditor
             this.panel1.Controls.Add(this.label46);
             this.panel1.Controls.Add(this.label44);
             this.panel1.Controls.Add(this.label41);
-            this.panel1.Controls.Add(this.panelRader);
+            this.panel1.Controls.Add(this.panelRadar);
             this.panel1.Controls.Add(this.numericUpDownAppear);
             this.panel1.Controls.Add(this.numericUpDownDeath);
             this.panel1.Controls.Add(this.numericUpDownBirth);
             this.panel1.Controls.Add(this.label37);
             this.panel1.Controls.Add(this.comboBoxOrigin);
             this.panel1.Controls.Add(this.textBoxOld);
-            this.panel1.Controls.Add(this.comboBoxDeathCouse);
+            this.panel1.Controls.Add(this.comboBoxDeathCause);
             this.panel1.Controls.Add(this.comboBoxSex);
             this.panel1.Controls.Add(this.label4);
             this.panel1.Controls.Add(this.label3);
@@ -1831,12 +1831,12 @@ namespace s11Editor.PersonEditor
             resources.ApplyResources(this.label41, "label41");
             this.label41.Name = "label41";
             // 
-            // panelRader
+            // panelRadar
             // 
-            this.panelRader.BackColor = SystemColors.Control;
-            resources.ApplyResources(this.panelRader, "panelRader");
-            this.panelRader.Name = "panelRader";
-            this.panelRader.Paint += new PaintEventHandler(this.panelRader_Paint);
+            this.panelRadar.BackColor = SystemColors.Control;
+            resources.ApplyResources(this.panelRadar, "panelRadar");
+            this.panelRadar.Name = "panelRadar";
+            this.panelRadar.Paint += new PaintEventHandler(this.panelRadar_Paint);
             // 
             // numericUpDownAppear
             // 
@@ -1898,16 +1898,16 @@ namespace s11Editor.PersonEditor
             this.textBoxOld.TabStop = false;
             this.toolTip.SetToolTip(this.textBoxOld, resources.GetString("textBoxOld.ToolTip"));
             // 
-            // comboBoxDeathCouse
+            // comboBoxDeathCause
             // 
-            this.comboBoxDeathCouse.BackColor = SystemColors.ControlLightLight;
-            this.comboBoxDeathCouse.DropDownStyle = ComboBoxStyle.DropDownList;
-            resources.ApplyResources(this.comboBoxDeathCouse, "comboBoxDeathCouse");
-            this.comboBoxDeathCouse.ForeColor = SystemColors.WindowText;
-            this.comboBoxDeathCouse.FormattingEnabled = true;
-            this.comboBoxDeathCouse.Name = "comboBoxDeathCouse";
-            this.comboBoxDeathCouse.SelectedIndexChanged += new EventHandler(this.comboBoxDeathCouse_SelectedIndexChanged);
-            this.comboBoxDeathCouse.KeyDown += new KeyEventHandler(this.MainForm_KeyDown);
+            this.comboBoxDeathCause.BackColor = SystemColors.ControlLightLight;
+            this.comboBoxDeathCause.DropDownStyle = ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.comboBoxDeathCause, "comboBoxDeathCause");
+            this.comboBoxDeathCause.ForeColor = SystemColors.WindowText;
+            this.comboBoxDeathCause.FormattingEnabled = true;
+            this.comboBoxDeathCause.Name = "comboBoxDeathCause";
+            this.comboBoxDeathCause.SelectedIndexChanged += new EventHandler(this.comboBoxDeathCause_SelectedIndexChanged);
+            this.comboBoxDeathCause.KeyDown += new KeyEventHandler(this.MainForm_KeyDown);
             // 
             // comboBoxSex
             // 
@@ -3644,13 +3644,13 @@ namespace s11Editor.PersonEditor
             // 
             this.ICopyToolStripMenuItem.Name = "ICopyToolStripMenuItem";
             resources.ApplyResources(this.ICopyToolStripMenuItem, "ICopyToolStripMenuItem");
-            this.ICopyToolStripMenuItem.Click += new EventHandler(this.ICopyTtoolStripMenuItem_Click);
+            this.ICopyToolStripMenuItem.Click += new EventHandler(this.ICopyToolStripMenuItem_Click);
             // 
             // IPasteToolStripMenuItem
             // 
             this.IPasteToolStripMenuItem.Name = "IPasteToolStripMenuItem";
             resources.ApplyResources(this.IPasteToolStripMenuItem, "IPasteToolStripMenuItem");
-            this.IPasteToolStripMenuItem.Click += new EventHandler(this.IPasteTtoolStripMenuItem_Click);
+            this.IPasteToolStripMenuItem.Click += new EventHandler(this.IPasteToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 

@@ -55,9 +55,9 @@ namespace s11Editor.PersonEditor
 			// order.
 			_ptable.Rows.Clear();
 
-			for (int i1 = 0; i1 < _name.Length; i1++)
+			for (int i = 0; i < _name.Length; i++)
 			{
-				_ptable.Rows.Add(new object[] { _name[i1].Name, _name[i1].ID });
+				_ptable.Rows.Add(new object[] { _name[i].Name, _name[i].ID });
 			}
 
 			// With no file loaded, the combos and table hold only the fixed _name entries.
@@ -84,9 +84,9 @@ namespace s11Editor.PersonEditor
 				comboBoxHate5.Items.AddRange(n);
 				comboBoxItemPerson.Items.AddRange(n);
 
-				for (int i1 = 0; i1 < n.Length; i1++)
+				for (int i = 0; i < n.Length; i++)
 				{
-					_ptable.Rows.Add(new object[] { n[i1].Name, n[i1].ID });
+					_ptable.Rows.Add(new object[] { n[i].Name, n[i].ID });
 				}
 			}
 
@@ -100,24 +100,24 @@ namespace s11Editor.PersonEditor
 			// 74.
 			sexDataGridViewComboBoxColumn.Tag = 0;
 			causeOfDeathDataGridViewComboBoxColumn.Tag = 0;
-			originDataGridViewComboBoxColumn.Tag = (int)0xff;
-			familyDataGridViewComboBoxColumn.Tag = (int)0xffff;
-			fatherDataGridViewComboBoxColumn.Tag = (int)0xffff;
-			motherDataGridViewComboBoxColumn.Tag = (int)0xffff;
-			mateDataGridViewComboBoxColumn.Tag = (int)0xffff;
-			brother2DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			brother3DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			friend1DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			friend2DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			friend3DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			friend4DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			friend5DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			friend6DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			hate1DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			hate2DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			hate3DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			hate4DataGridViewComboBoxColumn.Tag = (int)0xffff;
-			hate5DataGridViewComboBoxColumn.Tag = (int)0xffff;
+			originDataGridViewComboBoxColumn.Tag = 0xff;
+			familyDataGridViewComboBoxColumn.Tag = 0xffff;
+			fatherDataGridViewComboBoxColumn.Tag = 0xffff;
+			motherDataGridViewComboBoxColumn.Tag = 0xffff;
+			mateDataGridViewComboBoxColumn.Tag = 0xffff;
+			brother2DataGridViewComboBoxColumn.Tag = 0xffff;
+			brother3DataGridViewComboBoxColumn.Tag = 0xffff;
+			friend1DataGridViewComboBoxColumn.Tag = 0xffff;
+			friend2DataGridViewComboBoxColumn.Tag = 0xffff;
+			friend3DataGridViewComboBoxColumn.Tag = 0xffff;
+			friend4DataGridViewComboBoxColumn.Tag = 0xffff;
+			friend5DataGridViewComboBoxColumn.Tag = 0xffff;
+			friend6DataGridViewComboBoxColumn.Tag = 0xffff;
+			hate1DataGridViewComboBoxColumn.Tag = 0xffff;
+			hate2DataGridViewComboBoxColumn.Tag = 0xffff;
+			hate3DataGridViewComboBoxColumn.Tag = 0xffff;
+			hate4DataGridViewComboBoxColumn.Tag = 0xffff;
+			hate5DataGridViewComboBoxColumn.Tag = 0xffff;
 			spearDataGridViewComboBoxColumn.Tag = 0;
 			jiDataGridViewComboBoxColumn.Tag = 0;
 			bowDataGridViewComboBoxColumn.Tag = 0;
@@ -129,7 +129,7 @@ namespace s11Editor.PersonEditor
 			brainGrowDataGridViewComboBoxColumn.Tag = 4;
 			politicsGrowDataGridViewComboBoxColumn.Tag = 4;
 			charmGrowDataGridViewComboBoxColumn.Tag = 4;
-			skillDataGridViewComboBoxColumn.Tag = (int)0xff;
+			skillDataGridViewComboBoxColumn.Tag = 0xff;
 			wordWarDataGridViewComboBoxColumn.Tag = 0;
 			bondsDataGridViewComboBoxColumn.Tag = 0;
 			ambitionDataGridViewComboBoxColumn.Tag = 0;
@@ -141,15 +141,15 @@ namespace s11Editor.PersonEditor
 			employDataGridViewComboBoxColumn.Tag = 0;
 			kanDataGridViewComboBoxColumn.Tag = 0;
 			motion3DDataGridViewComboBoxColumn.Tag = 0;
-			head3DDataGridViewComboBoxColumn.Tag = (int)74;
-			face3DDataGridViewComboBoxColumn.Tag = (int)74;
-			top3DDataGridViewComboBoxColumn.Tag = (int)74;
-			cloak3DDataGridViewComboBoxColumn.Tag = (int)0xff;
-			arm3DDataGridViewComboBoxColumn.Tag = (int)74;
-			bottom3DDataGridViewComboBoxColumn.Tag = (int)74;
-			back3DDataGridViewComboBoxColumn.Tag = (int)0xff;
-			right3DDataGridViewComboBoxColumn.Tag = (int)0xff;
-			horse3DDataGridViewComboBoxColumn.Tag = (int)0xff;
+			head3DDataGridViewComboBoxColumn.Tag = 74;
+			face3DDataGridViewComboBoxColumn.Tag = 74;
+			top3DDataGridViewComboBoxColumn.Tag = 74;
+			cloak3DDataGridViewComboBoxColumn.Tag = 0xff;
+			arm3DDataGridViewComboBoxColumn.Tag = 74;
+			bottom3DDataGridViewComboBoxColumn.Tag = 74;
+			back3DDataGridViewComboBoxColumn.Tag = 0xff;
+			right3DDataGridViewComboBoxColumn.Tag = 0xff;
+			horse3DDataGridViewComboBoxColumn.Tag = 0xff;
 
 			// Every combo column's cells look their codes up in the column's table (DataGridComboCell).
 			// Header clicks sort through dataGridView_ColumnHeaderMouseClick alone: under Mono an
@@ -364,7 +364,7 @@ namespace s11Editor.PersonEditor
 				numericUpDownAppear.Value = 0;
 				numericUpDownDeath.Value = 0;
 				textBoxOld.Text = "0";
-				comboBoxDeathCouse.SelectedIndex = -1;
+				comboBoxDeathCause.SelectedIndex = -1;
 
 				comboBoxOrigin.SelectedIndex = -1;
 
@@ -667,7 +667,7 @@ namespace s11Editor.PersonEditor
 			// ID-based fields go through GetComboBoxIndex, because a combo's item position does
 			// not match the stored ID.
 			comboBoxOrigin.SelectedIndex = GetComboBoxIndex(comboBoxOrigin, personData.Origin);
-			comboBoxDeathCouse.SelectedIndex = (int)personData.CauseOfDeath;
+			comboBoxDeathCause.SelectedIndex = (int)personData.CauseOfDeath;
 
 			comboBoxFamily.SelectedIndex = GetComboBoxIndex(comboBoxFamily, personData.Family);
 			comboBoxFather.SelectedIndex = GetComboBoxIndex(comboBoxFather, personData.Father);
@@ -739,7 +739,7 @@ namespace s11Editor.PersonEditor
 
 			textBoxHistory.Text = personData.History;
 
-			panelRader.Invalidate();
+			panelRadar.Invalidate();
 
 			_stop = false;
 		}

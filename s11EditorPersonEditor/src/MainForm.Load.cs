@@ -425,8 +425,8 @@ namespace s11Editor.PersonEditor
 
 			comboBoxSex.Items.Add(EditorResources.Male);
 			comboBoxSex.Items.Add(EditorResources.Female);
-			comboBoxDeathCouse.Items.Add(EditorResources.NaturalDeath);
-			comboBoxDeathCouse.Items.Add(EditorResources.AccidentDeath);
+			comboBoxDeathCause.Items.Add(EditorResources.NaturalDeath);
+			comboBoxDeathCause.Items.Add(EditorResources.AccidentDeath);
 
 			ComboBoxItem[] cmbAdequateItem = new ComboBoxItem[] { 
 				new ComboBoxItem(13, "S+100%"),

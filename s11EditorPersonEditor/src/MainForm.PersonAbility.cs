@@ -179,9 +179,9 @@ namespace s11Editor.PersonEditor
 					person.Rection = (ushort)numericUpDownRection.Value;
 					AddChangeMark(person);
 				}
-				// panelRader is repainted only when a value was written. Under _stop or with no
+				// panelRadar is repainted only when a value was written. Under _stop or with no
 				// selection it is left as is.
-				panelRader.Invalidate();
+				panelRadar.Invalidate();
 			}
 			// This is outside the guard so the highlight follows the control's value even while
 			// _stop suppresses writes or nothing is selected.
@@ -201,7 +201,7 @@ namespace s11Editor.PersonEditor
 					person.Power = (ushort)numericUpDownPower.Value;
 					AddChangeMark(person);
 				}
-				panelRader.Invalidate();
+				panelRadar.Invalidate();
 			}
 			SetAbilityBackColor((NumericUpDown)sender);
 		}
@@ -219,7 +219,7 @@ namespace s11Editor.PersonEditor
 					person.Brain = (ushort)numericUpDownBrain.Value;
 					AddChangeMark(person);
 				}
-				panelRader.Invalidate();
+				panelRadar.Invalidate();
 			}
 			SetAbilityBackColor((NumericUpDown)sender);
 		}
@@ -237,7 +237,7 @@ namespace s11Editor.PersonEditor
 					person.Politics = (ushort)numericUpDownPolitics.Value;
 					AddChangeMark(person);
 				}
-				panelRader.Invalidate();
+				panelRadar.Invalidate();
 			}
 			SetAbilityBackColor((NumericUpDown)sender);
 		}
@@ -255,7 +255,7 @@ namespace s11Editor.PersonEditor
 					person.Charm = (ushort)numericUpDownCharm.Value;
 					AddChangeMark(person);
 				}
-				panelRader.Invalidate();
+				panelRadar.Invalidate();
 			}
 			SetAbilityBackColor((NumericUpDown)sender);
 		}

@@ -12,7 +12,7 @@ namespace s11Editor.PersonEditor
 
     public partial class MainForm : Form
     {
-        private void ICopyTtoolStripMenuItem_Click(object sender, EventArgs e)
+        private void ICopyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (this.listViewItem.SelectedItems.Count > 0)
             {
@@ -27,7 +27,7 @@ namespace s11Editor.PersonEditor
             }
         }
 
-        private void IPasteTtoolStripMenuItem_Click(object sender, EventArgs e)
+        private void IPasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             IDataObject obj = Clipboard.GetDataObject();
             // Clipboard contents of any other type are ignored silently.
@@ -592,14 +592,14 @@ namespace s11Editor.PersonEditor
             }
         }
 
-        private void comboBoxDeathCouse_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void comboBoxDeathCause_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (!_stop && this.listViewPerson.SelectedItems.Count > 0)
             {
                 for (int i = 0; i < this.listViewPerson.SelectedItems.Count; i++)
                 {
                     s11Person person = (s11Person)this.listViewPerson.SelectedItems[i].Tag;
-                    person.CauseOfDeath = (ushort)this.comboBoxDeathCouse.SelectedIndex;
+                    person.CauseOfDeath = (ushort)this.comboBoxDeathCause.SelectedIndex;
                     this.AddChangeMark(person);
                 }
             }
@@ -892,10 +892,10 @@ namespace s11Editor.PersonEditor
         /// the points run clockwise in screen order. Y is subtracted because screen Y grows
         /// downward.
         /// </summary>
-        private void panelRader_Paint(object sender, PaintEventArgs e)
+        private void panelRadar_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
-            float r = this.panelRader.Width * 0.5f;
+            float r = this.panelRadar.Width * 0.5f;
             PointF p1 = new PointF(r + r * (float)Math.Cos((90.0 - 360.0 / 5.0) * Math.PI / 180.0), r - r * (float)Math.Sin((90.0 - 360.0 / 5.0) * Math.PI / 180.0));
             PointF p2 = new PointF(r, 0);
             PointF p3 = new PointF(r + r * (float)Math.Cos((90.0 + 360.0 / 5.0) * Math.PI / 180.0), r - r * (float)Math.Sin((90.0 + 360.0 / 5.0) * Math.PI / 180.0));

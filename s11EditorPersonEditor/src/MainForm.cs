@@ -109,7 +109,7 @@ namespace s11Editor.PersonEditor
         private Label label2;
         private Label label3;
         private Label label4;
-        private ComboBox comboBoxDeathCouse;
+        private ComboBox comboBoxDeathCause;
         private ComboBox comboBoxSex;
         private TextBox textBoxOld;
         private GroupBox groupBox1;
@@ -272,7 +272,7 @@ namespace s11Editor.PersonEditor
         private NumericUpDown numericUpDownBrain;
         private NumericUpDown numericUpDownPolitics;
         private NumericUpDown numericUpDownCharm;
-        private Panel panelRader;
+        private Panel panelRadar;
         private Label label41;
         private Label label56;
         private Label label54;

@@ -30,7 +30,7 @@ namespace s11Editor.Tests.Editor
                 editor.Get<NumericUpDown>("numericUpDownAppear").Value = 190;
                 editor.Get<NumericUpDown>("numericUpDownDeath").Value = 230;
                 Assert.Equal("61", editor.Get<TextBox>("textBoxOld").Text);
-                editor.Get<ComboBox>("comboBoxDeathCouse").SelectedIndex = 1;
+                editor.Get<ComboBox>("comboBoxDeathCause").SelectedIndex = 1;
                 editor.ChooseId("comboBoxOrigin", 2);
                 editor.ChooseId("comboBoxFamily", 850);
                 editor.ChooseId("comboBoxMother", 852);

@@ -110,16 +110,16 @@ namespace s11Editor.Common.Properties
     {
         public PropertyHolderList()
         {
-            _properies = new PropertyHolder[0];
+            _properties = new PropertyHolder[0];
         }
 
         public PropertyHolderList(SettingsPropertyValueCollection collection)
         {
-            _properies = new PropertyHolder[collection.Count];
+            _properties = new PropertyHolder[collection.Count];
             int i = 0;
             foreach (SettingsPropertyValue pv in collection)
             {
-                _properies[i] = new PropertyHolder(pv.Name, pv.SerializedValue);
+                _properties[i] = new PropertyHolder(pv.Name, pv.SerializedValue);
                 i++;
             }
         }
@@ -133,7 +133,7 @@ namespace s11Editor.Common.Properties
         {
             get
             {
-                foreach (PropertyHolder ph in _properies)
+                foreach (PropertyHolder ph in _properties)
                 {
                     if (ph.Name == name)
                     {
@@ -144,17 +144,17 @@ namespace s11Editor.Common.Properties
             }
         }
 
-        PropertyHolder[] _properies;
+        PropertyHolder[] _properties;
 
         public PropertyHolder[] Properties
         {
             get
             {
-                return _properies;
+                return _properties;
             }
             set
             {
-                _properies = value;
+                _properties = value;
             }
         }
     }
