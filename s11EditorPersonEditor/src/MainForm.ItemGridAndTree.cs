@@ -888,7 +888,7 @@ namespace s11Editor.PersonEditor
         private void DeletePersonDirectory()
         {
             int groupID = (int)treeViewGroup.SelectedNode.Tag;
-            if (groupID > 0 && _file.DeletePersonDirectry(groupID) == true)
+            if (groupID > 0 && _file.DeletePersonDirectory(groupID) == true)
             {
                 // The tree node is removed only after the file accepts the deletion.
                 treeViewGroup.SelectedNode.Remove();
@@ -900,7 +900,7 @@ namespace s11Editor.PersonEditor
         private void DeleteItemDirectory()
         {
             int groupID = (int)treeViewGroup.SelectedNode.Tag;
-            if (groupID > 0 && _file.DeleteItemDirectry(groupID) == true)
+            if (groupID > 0 && _file.DeleteItemDirectory(groupID) == true)
             {
                 treeViewGroup.SelectedNode.Remove();
                 AddChangeMark();

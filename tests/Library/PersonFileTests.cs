@@ -94,8 +94,8 @@ namespace s11Editor.Tests.Library
                 Assert.Empty(file.GetPersonInDirectory(1));
                 Assert.Equal(3, file.GetPersonInDirectory(0).Length);
 
-                Assert.True(file.DeletePersonDirectry(2));
-                Assert.False(file.DeletePersonDirectry(2));
+                Assert.True(file.DeletePersonDirectory(2));
+                Assert.False(file.DeletePersonDirectory(2));
                 Assert.Equal(0, file.PersonList[2].Directory);
                 Assert.False(file.PersonDirectory.ContainsKey(2));
             }

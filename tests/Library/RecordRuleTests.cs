@@ -108,8 +108,8 @@ namespace s11Editor.Tests.Library
             file[1].Directory = 1;
             Assert.Equal(new[] { file[1] }, file.GetItemInDirectory(1));
             Assert.Equal(3, file.GetItemInDirectory(0).Length);
-            Assert.True(file.DeleteItemDirectry(1));
-            Assert.False(file.DeleteItemDirectry(1));
+            Assert.True(file.DeleteItemDirectory(1));
+            Assert.False(file.DeleteItemDirectory(1));
             Assert.Equal(0, file[1].Directory);
         }
     }

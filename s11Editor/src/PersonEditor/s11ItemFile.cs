@@ -162,7 +162,7 @@ namespace s11Editor.PersonEditor
         /// アイテムディレクトリ削除
         /// </summary>
         /// <param name="n">アイテムディレクトリ番号</param>
-        public bool DeleteItemDirectry(int n)
+        public bool DeleteItemDirectory(int n)
         {
             if (_itemDir.ContainsKey(n))
             {

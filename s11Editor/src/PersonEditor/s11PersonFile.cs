@@ -200,7 +200,7 @@ namespace s11Editor.PersonEditor
         /// 人物ディレクトリ削除
         /// </summary>
         /// <param name="n">人物ディレクトリ番号</param>
-        public bool DeletePersonDirectry(int n)
+        public bool DeletePersonDirectory(int n)
         {
             if (_personDir.ContainsKey(n))
             {
@@ -232,9 +232,9 @@ namespace s11Editor.PersonEditor
         /// アイテムディレクトリ削除
         /// </summary>
         /// <param name="n">アイテムディレクトリ番号</param>
-        public bool DeleteItemDirectry(int n)
+        public bool DeleteItemDirectory(int n)
         {
-            return _itemFile.DeleteItemDirectry(n);
+            return _itemFile.DeleteItemDirectory(n);
         }
 
         /// <summary>
