@@ -1,4 +1,4 @@
-using global::s11Editor.PersonEditor.Properties;
+using s11Editor.PersonEditor.Properties;
 using System.Collections;
 using System.ComponentModel;
 using System.Data;
