@@ -135,41 +135,36 @@ namespace s11Editor.PersonEditor{
         public void EUDCClick(string eudc){
             this.Activate();
             if(textBoxFirstName.Focused){
-                int point = this.textBoxFirstName.SelectionStart;
-                this.textBoxFirstName.Text = this.textBoxFirstName.Text.Substring(0,point) + eudc + this.textBoxFirstName.Text.Substring(point);
-                this.textBoxFirstName.SelectionStart = point + eudc.Length;
+                InsertAtCaret(this.textBoxFirstName, eudc);
                 return;
             }
             if(textBoxLastName.Focused){
-                int point = this.textBoxLastName.SelectionStart;
-                this.textBoxLastName.Text = this.textBoxLastName.Text.Substring(0,point) + eudc + this.textBoxLastName.Text.Substring(point);
-                this.textBoxLastName.SelectionStart = point + eudc.Length;
+                InsertAtCaret(this.textBoxLastName, eudc);
                 return;
             }
             if(textBoxNickName.Focused){
-                int point = this.textBoxNickName.SelectionStart;
-                this.textBoxNickName.Text = this.textBoxNickName.Text.Substring(0,point) + eudc + this.textBoxNickName.Text.Substring(point);
-                this.textBoxNickName.SelectionStart = point + eudc.Length;
+                InsertAtCaret(this.textBoxNickName, eudc);
                 return;
             }
             if(textBoxHistory.Focused){
-                int point = this.textBoxHistory.SelectionStart;
-                this.textBoxHistory.Text = this.textBoxHistory.Text.Substring(0,point) + eudc + this.textBoxHistory.Text.Substring(point);
-                this.textBoxHistory.SelectionStart = point + eudc.Length;
+                InsertAtCaret(this.textBoxHistory, eudc);
                 return;
             }
             if(textBoxItemName.Focused){
-                int point = this.textBoxItemName.SelectionStart;
-                this.textBoxItemName.Text = this.textBoxItemName.Text.Substring(0,point) + eudc + this.textBoxItemName.Text.Substring(point);
-                this.textBoxItemName.SelectionStart = point + eudc.Length;
+                InsertAtCaret(this.textBoxItemName, eudc);
                 return;
             }
             if(textBoxItemDescription.Focused){
-                int point = this.textBoxItemDescription.SelectionStart;
-                this.textBoxItemDescription.Text = this.textBoxItemDescription.Text.Substring(0,point) + eudc + this.textBoxItemDescription.Text.Substring(point);
-                this.textBoxItemDescription.SelectionStart = point + eudc.Length;
+                InsertAtCaret(this.textBoxItemDescription, eudc);
                 return;
             }
+        }
+
+        // Inserts the text at the caret and leaves the caret after it.
+        private void InsertAtCaret(TextBox textBox, string text){
+            int point = textBox.SelectionStart;
+            textBox.Text = textBox.Text.Substring(0,point) + text + textBox.Text.Substring(point);
+            textBox.SelectionStart = point + text.Length;
         }
 
     #region Windows フォーム デザイナで生成されたコード
