@@ -147,11 +147,20 @@ namespace s11Editor.PersonEditor
         /// </summary>
         public int AddItemDirectory()
         {
+            return AddDirectory(_itemDir);
+        }
+
+        /// <summary>
+        /// Adds the lowest free folder number below 100 to the table, named "New n"; -1 when all are taken.
+        /// The person file numbers its folders the same way.
+        /// </summary>
+        internal static int AddDirectory(Hashtable dir)
+        {
             for (int i = 1; i < 100; i++)
             {
-                if (!_itemDir.ContainsKey(i))
+                if (!dir.ContainsKey(i))
                 {
-                    _itemDir.Add(i, "New " + i.ToString());
+                    dir.Add(i, "New " + i.ToString());
                     return i;
                 }
             }

@@ -185,15 +185,7 @@ namespace s11Editor.PersonEditor
         /// </summary>
         public int AddPersonDirectory()
         {
-            for (int i = 1; i < 100; i++)
-            {
-                if (!_personDir.ContainsKey(i))
-                {
-                    _personDir.Add(i, "New " + i.ToString());
-                    return i;
-                }
-            }
-            return -1;
+            return s11ItemFile.AddDirectory(_personDir);
         }
 
         /// <summary>
